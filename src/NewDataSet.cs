@@ -1,0 +1,7 @@
+/// <summary>
+/// Empty class with no members.
+/// </summary>
+public class NewDataSet {
+	public NewDataSet() {
+	}
+}
