@@ -177,6 +177,7 @@ namespace KonfiguratorOberflaeche
 			{
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo(
 					mySettings.Internetsettings[0].Language);
+				StaticMethods.culture = Thread.CurrentThread.CurrentUICulture;
 			}
 			#endregion
 			

@@ -58,8 +58,9 @@ namespace KonfiguratorOberflaeche
         public static System.Resources.ResourceManager rm =
                 new System.Resources.ResourceManager("KonfiguratorOberflaeche.StringTable", typeof(Form1).Assembly);
         /// <summary>
-        /// The UI culture is captured once, when the type is initialised. Later changes to the
-        /// thread culture do not affect the messages.
+        /// The UI culture is captured once, when the type is initialised. Form1 sets it again
+        /// when it applies the saved language; other changes to the thread culture do not
+        /// affect the messages.
         /// </summary>
         public static CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
 
