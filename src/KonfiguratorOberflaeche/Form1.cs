@@ -2171,6 +2171,12 @@ namespace KonfiguratorOberflaeche
             {
                 myProcess.StartInfo.FileName = docPath;
                 myProcess.StartInfo.Verb = "Open";
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // Mono's shell start does not hand a document to the desktop's opener.
+                    myProcess.StartInfo.FileName = "xdg-open";
+                    myProcess.StartInfo.Arguments = "\"" + docPath + "\"";
+                }
                 myProcess.Start();
             }
             catch
