@@ -1513,9 +1513,10 @@ namespace KonfiguratorOberflaeche
             ConfigsOfSingleInverter.ResetData();
             for(i=0;i<(int)invs.Length;i++)
             {
+                float cosPhi = ActiveGuideline.CosPhi;
                 if(ActiveGuideline is VdeArN4105Guideline)
                 {
-					float cosPhi = 1;
+					cosPhi = 1;
 					// Under VDE-AR-N 4105, cos phi is 1 until an AC power is known. After that it
 					// is derived from the last computed power with power reduction, or the
 					// cancelled panel value is kept.
@@ -1533,9 +1534,10 @@ namespace KonfiguratorOberflaeche
                 {
                     BasicConfigAlg.GetValues(out this.values, this.wrParam, (int)invs[i].uiInvId, false, dsConfigurator, this, MyTypes.IrrTables.GetIrrValue(singelInvPanel1.abwS.SelectedIndex - 180, (uint)singelInvPanel1.azimut.SelectedIndex),ActiveGuideline.CosPhi);
                 }
+	            alConfSingleInv.Clear();
 	            if (BasicConfigAlg.GetPossibleStrings(this.values, out uiMinStrings, out uiMaxStrings))
 	            {
-	                BasicConfigAlg.GetInverterConfigurations(uiMinStrings, uiMaxStrings, this.values, ref alConfSingleInv,(int) ActiveGuideline.CosPhi);
+	                BasicConfigAlg.GetInverterConfigurations(uiMinStrings, uiMaxStrings, this.values, ref alConfSingleInv, cosPhi);
 				}
 	            ConfigsOfSingleInverter.SetInverterInfo(alConfSingleInv, uiNumModules, invs[i].uiInvId, Maxinverter);
             }

@@ -2266,11 +2266,11 @@ namespace KonfiguratorOberflaeche
                                     string strTLcompati = textReader.ReadString();
                                     if (strTLcompati.Equals("true") || strTLcompati.Equals("True"))
                                     {
-                                        myAddChMod1.cobx_TLcompatible.SelectedIndex = 1;
+                                        myAddChMod1.cobx_TLcompatible.SelectedIndex = 0;
                                     }//true
                                     else
                                     {
-                                        myAddChMod1.cobx_TLcompatible.SelectedIndex = 0;
+                                        myAddChMod1.cobx_TLcompatible.SelectedIndex = 1;
                                     }
                                     myAddChMod1.ShowDialog();
                                     if (myAddChMod1.bIsOk) //neues Modul in data.fdata übernehmen
@@ -2302,7 +2302,7 @@ namespace KonfiguratorOberflaeche
                                             strTempValue = "0";
                                         }
                                         bool bTLvalue = false;
-                                        if (myAddChMod1.cobx_TLcompatible.SelectedIndex == 1)
+                                        if (myAddChMod1.cobx_TLcompatible.SelectedIndex == 0)
                                         {
                                             bTLvalue = true;
                                         }
