@@ -18,8 +18,8 @@ namespace KonfiguratorOberflaeche
 	/// </summary>
 	public enum Inverters
 	{
-		IV_5k = 0, IV_6k = 1, IV_7k = 2, IV_8k = 3, IV_10k = 4, IV_11k = 5, IV_14k = 6, IV_18k = 7,
-		IV_20k = 8, IV_24k = 9, WBF_5J = 10, WBF_5KT = 11, WBF_5K = 12, WBF_6K = 13, WBF_10t = 14
+		IV_5k = 40, IV_6k = 41, IV_7k = 42, IV_8k = 43, IV_10k = 44, IV_11k = 45, IV_14k = 46, IV_18k = 47,
+		IV_20k = 48, IV_24k = 49, WBF_5J = 50, WBF_5KT = 51, WBF_5K = 52, WBF_6K = 53, WBF_10t = 54
 	}
 
 	/// <summary>
