@@ -1928,6 +1928,34 @@ namespace KonfiguratorOberflaeche
 	        workerThreadTimer.Start();
         }
 
+        /// <summary>
+        /// Handles the end of GetListOfSubCombinations: hands the sub-combinations to the
+        /// professional form, one line per inverter type.
+        /// </summary>
+        public void GetListOfSubCombinationsCallback(MyTypes.SortFinalEntry[] finalEntry,MyTypes.SortEntry sortentry,int iIndex,int iSubIndex)
+        {
+            MyTypes.SortFinalEntry[] validEntries = FilterVdeArNEntries(finalEntry, sortentry);
+            int[] iSubIndices = new int[validEntries.Length];
+            string[] strLines1 = new string[validEntries.Length];
+            string[] strLines2 = new string[validEntries.Length];
+            string[] strLines3 = new string[validEntries.Length];
+            for (int i = 0; i < validEntries.Length; i++)
+            {
+                // SetConfiguration takes the position in the unfiltered list.
+                iSubIndices[i] = Array.IndexOf(finalEntry, validEntries[i]);
+                strLines1[i] = GetSubCombinationText(sortentry.uiInv1, validEntries[i].uiNumInverter1, validEntries[i].uiNumModules1, validEntries[i].uiNumStrings1);
+                strLines2[i] = GetSubCombinationText(sortentry.uiInv2, validEntries[i].uiNumInverter2, validEntries[i].uiNumModules2, validEntries[i].uiNumStrings2);
+                strLines3[i] = GetSubCombinationText(sortentry.uiInv3, validEntries[i].uiNumInverter3, validEntries[i].uiNumModules3, validEntries[i].uiNumStrings3);
+            }
+            profform.SetSubCombinations(iIndex, iSubIndices, (int)sortentry.uiValidEntries, strLines1, strLines2, strLines3);
+        }
+
+        private string GetSubCombinationText(uint uiInvId, uint uiNumInverter, uint uiNumModules, uint uiNumStrings)
+        {
+            return uiNumInverter + " x " + wrParam.WRds[(int)uiInvId].WRName + ": " + uiNumModules + " " + StaticMethods.rm.GetString("LabelModule", StaticMethods.culture)
+                + " x " + uiNumStrings + " " + StaticMethods.rm.GetString("Strings", StaticMethods.culture);
+        }
+
         private MyTypes.SortFinalEntry[] FilterVdeArNEntries(MyTypes.SortFinalEntry[] finalEntry, MyTypes.SortEntry sortentry)
         {
             if (!(ActiveGuideline is VdeArN4105Guideline))
