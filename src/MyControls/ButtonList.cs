@@ -164,9 +164,9 @@ namespace MyControls
 		{
 			iLines = 1;
 			iNumElements = strings.Length;
-			// The scrollbar is 1-based and assumes six rows fit. For example, 12 entries give
-			// Maximum 7, so offsets run from 0 to 6.
-			vScrollBar1.Maximum = Math.Max(1, iNumElements-5);
+			// The scrollbar is 1-based, one step per entry beyond the visible rows. For example,
+			// 12 entries in six rows give Maximum 7, so offsets run from 0 to 6.
+			vScrollBar1.Maximum = Math.Max(1, iNumElements-iNumButtons+1);
 			vScrollBar1.Value = 1;
 			mystrings1 = new string[iNumElements];
 			strings.CopyTo(mystrings1, 0);
@@ -183,7 +183,7 @@ namespace MyControls
 		{
 			iLines = 2;
 			iNumElements = strings1.Length;
-			vScrollBar1.Maximum = Math.Max(1, iNumElements-5);
+			vScrollBar1.Maximum = Math.Max(1, iNumElements-iNumButtons+1);
 			vScrollBar1.Value = 1;
 			mystrings1 = new string[iNumElements];
 			mystrings2 = new string[iNumElements];
@@ -203,7 +203,7 @@ namespace MyControls
 			// The entry count comes only from the first array. The others must be at least as long
 			// or CopyTo throws.
 			iNumElements = strings1.Length;
-			vScrollBar1.Maximum = Math.Max(1, iNumElements-5);
+			vScrollBar1.Maximum = Math.Max(1, iNumElements-iNumButtons+1);
 			vScrollBar1.Value = 1;
 			mystrings1 = new string[iNumElements];
 			mystrings2 = new string[iNumElements];
