@@ -495,17 +495,22 @@ namespace KonfiguratorOberflaeche
             modCalc1.SuspendLayout();
             singelInvPanel1.SuspendLayout();
 
-            this.singelInvPanel1.ManufacturerCombo.DataSource = dsConfigurator;
-            this.singelInvPanel1.ManufacturerCombo.DisplayMember = "Hersteller.HerstellerId";
+            // Mono's ComboBox cannot follow a "Table.Column" DisplayMember from the DataSet, so both
+            // panels bind one shared view of each table (sorted as the DataViewSettings say); the
+            // shared view keeps their selections in step.
+            DataView dvHersteller = dsConfigurator.DefaultViewManager.CreateDataView(dsConfigurator.Hersteller);
+            DataView dvLand = dsConfigurator.DefaultViewManager.CreateDataView(dsConfigurator.Land);
+            this.singelInvPanel1.ManufacturerCombo.DataSource = dvHersteller;
+            this.singelInvPanel1.ManufacturerCombo.DisplayMember = "HerstellerId";
 
-            this.modCalc1.ManufacturerCombo2.DataSource = dsConfigurator;
-            this.modCalc1.ManufacturerCombo2.DisplayMember = "Hersteller.HerstellerId";
+            this.modCalc1.ManufacturerCombo2.DataSource = dvHersteller;
+            this.modCalc1.ManufacturerCombo2.DisplayMember = "HerstellerId";
 
-            this.singelInvPanel1.CountryCombo.DataSource = dsConfigurator;
-            this.singelInvPanel1.CountryCombo.DisplayMember = "Land.LandId";
+            this.singelInvPanel1.CountryCombo.DataSource = dvLand;
+            this.singelInvPanel1.CountryCombo.DisplayMember = "LandId";
 
-            this.modCalc1.CountryCombo2.DataSource = dsConfigurator;
-            this.modCalc1.CountryCombo2.DisplayMember = "Land.LandId";
+            this.modCalc1.CountryCombo2.DataSource = dvLand;
+            this.modCalc1.CountryCombo2.DisplayMember = "LandId";
 
             modCalc1.ResumeLayout();
             singelInvPanel1.ResumeLayout();
