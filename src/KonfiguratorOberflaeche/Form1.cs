@@ -1906,6 +1906,12 @@ namespace KonfiguratorOberflaeche
             }
             bOpenfile = false;
         }
+		// Closing validates the active control only, as under .NET; Mono's WM_CLOSE would also
+		// validate the hidden, never filled cable pages and stop there.
+		public override bool ValidateChildren()
+		{
+			return Validate();
+		}
 		private void OnClosing(object sender, CancelEventArgs e)
 		{
 			if (bChangedDokument && anlageDim1.uiStatus != 0)

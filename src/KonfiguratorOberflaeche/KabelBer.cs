@@ -4002,8 +4002,8 @@ namespace KonfiguratorOberflaeche
 				this.GakError.Visible = true;
 				this.SetPictureBox(GAKTypes.eGAKNone, 0);
                 // More than 6 strings cannot be connected directly, so the selection switches to
-                // the DC-Box 60/12. If that text is not in the list, the assignment has no effect.
-                if(!IsDirectPossible(out strError))
+                // the DC-Box 60/12. If that text is not in the list, the selection stays (Mono would clear it).
+                if(!IsDirectPossible(out strError) && cmbConnOptions.Items.Contains(strAnschlussDCBox6012))
                 {
                     cmbConnOptions.SelectedItem = strAnschlussDCBox6012;
                 }
