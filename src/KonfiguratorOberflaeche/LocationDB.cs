@@ -58,8 +58,12 @@ namespace KonfiguratorOberflaeche {
             konfiguratorPC1.DefaultViewManager.DataViewSettings["WetterDB"].Sort = "OrtName";
             ((System.ComponentModel.ISupportInitialize)(konfiguratorPC1)).BeginInit();
             SuspendLayout();
-            Land.DataSource = konfiguratorPC1;
-            Stadt.DataSource = konfiguratorPC1;
+            // Mono's ComboBox cannot follow a "Table.Column" display member, so both combos show the
+            // lists of the binding context's own managers, which LandChanged and StadtChanged move.
+            Land.DataSource = ((CurrencyManager)BindingContext[konfiguratorPC1, "Land"]).List;
+            Land.DisplayMember = "LandId";
+            Stadt.DataSource = ((CurrencyManager)BindingContext[konfiguratorPC1, "Land.LandWetterDB"]).List;
+            Stadt.DisplayMember = "OrtName";
             // Both text boxes bind through the Land.LandWetterDB relation, so they follow the city
             // row currently selected under the selected country.
             minTemp.DataBindings.Add(new System.Windows.Forms.Binding("Text", konfiguratorPC1, "Land.LandWetterDB.MinTemp"));
@@ -262,7 +266,7 @@ namespace KonfiguratorOberflaeche {
                     }
                     // Reassigning the data source makes the city list pick up the new row before
                     // it is selected by text.
-                    Stadt.DataSource = konfiguratorPC1;
+                    Stadt.DataSource = ((CurrencyManager)BindingContext[konfiguratorPC1, "Land.LandWetterDB"]).List;
                     Land.Text = nlLocation.comboCountry.Text;
                     Stadt.Text = strTownAsc;
                     CheckCityChanged();
@@ -287,6 +291,11 @@ namespace KonfiguratorOberflaeche {
             else {
                 this.BindingContext[konfiguratorPC1, "Land"].RemoveAt(this.BindingContext[konfiguratorPC1, "Land"].Position);
             }
+            // The combos take over the managers' new positions (see the constructor).
+            ((CurrencyManager)BindingContext[konfiguratorPC1, "Land"]).Refresh();
+            Land.SelectedIndex = BindingContext[konfiguratorPC1, "Land"].Position;
+            LandChanged(sender, e);
+            Stadt.SelectedIndex = BindingContext[konfiguratorPC1, "Land.LandWetterDB"].Position;
             CheckCityChanged();
         }
 
@@ -312,6 +321,8 @@ namespace KonfiguratorOberflaeche {
         }
 
         private void LandChanged(object sender, System.EventArgs e) {
+            BindingContext[konfiguratorPC1, "Land"].Position = Land.SelectedIndex;
+            Stadt.DataSource = ((CurrencyManager)BindingContext[konfiguratorPC1, "Land.LandWetterDB"]).List;
             CheckManufacturerEnabled();
         }
 
@@ -356,6 +367,7 @@ namespace KonfiguratorOberflaeche {
         }
 
         private void StadtChanged(object sender, System.EventArgs e) {
+            BindingContext[konfiguratorPC1, "Land.LandWetterDB"].Position = Stadt.SelectedIndex;
             CheckCityChanged();
         }
 
