@@ -521,6 +521,13 @@ namespace KonfiguratorOberflaeche
 			Close();
 		}
 
+		// Closing validates the active control only, as under .NET; Mono's WM_CLOSE would also
+		// validate the empty twin fields, whose handlers clear the filled coefficients.
+		public override bool ValidateChildren()
+		{
+			return Validate();
+		}
+
 		//Event handlers, die alle überflüssigen Texboxen löschen,
 		//falls sich die Spannung ändert;
 		#region Event handlers
