@@ -261,13 +261,16 @@ namespace KonfiguratorOberflaeche
 			KonfiguratorPC.ModulRow mRow = GetModulRow();
 			AddChModule myAddChMod = new AddChModule(Hersteller.Text);
 			// The open-circuit voltage goes first: changing it clears the fields derived from it.
+			// Each coefficient gets its converted twin too, as the dialog's validation leaves them.
 			myAddChMod.ocVoltage.Text = mRow.OpenCircuitVoltage.ToString();
 			myAddChMod.Modul.Text = mRow.ModulId;
 			myAddChMod.scCurrent.Text = mRow.ShortCircuitCurrent.ToString();
 			myAddChMod.MPP25.Text = mRow.Voltage_at_MPP.ToString();
 			myAddChMod.Curr25.Text = mRow.Current_at_MPP.ToString();
 			myAddChMod.TCPc.Text = mRow.TempKoeff.ToString();
+			myAddChMod.TCVC.Text = StaticMethods.CalcVcFromTc(mRow.TempKoeff, mRow.OpenCircuitVoltage).ToString();
 			myAddChMod.Deg.Text = mRow.Degr.ToString();
+			myAddChMod.DegMax.Text = StaticMethods.CalcMaxUFromDeg(mRow.Degr, mRow.OpenCircuitVoltage).ToString();
 			myAddChMod.tbSysvltgMax.Text = (mRow.Systemspannung > 0 ? mRow.Systemspannung.ToString() : "-");
 			myAddChMod.tbTempKoefPVal.Text = mRow.TempKoeffP.ToString();
 			myAddChMod.cobx_TLcompatible.SelectedIndex = (mRow.TL_compatible ? 0 : 1);
