@@ -79,11 +79,11 @@ namespace KonfiguratorOberflaeche
 				this.lblCaptions[i] = new System.Windows.Forms.Label();
 				this.lblCaptions[i].Location = new System.Drawing.Point(16, 16 + i * 22);
 				this.lblCaptions[i].Name = "lblCaption" + i;
-				this.lblCaptions[i].Size = new System.Drawing.Size(250, 20);
+				this.lblCaptions[i].Size = new System.Drawing.Size(330, 20);
 				this.lblValues[i] = new System.Windows.Forms.Label();
-				this.lblValues[i].Location = new System.Drawing.Point(270, 16 + i * 22);
+				this.lblValues[i].Location = new System.Drawing.Point(350, 16 + i * 22);
 				this.lblValues[i].Name = "lblValue" + i;
-				this.lblValues[i].Size = new System.Drawing.Size(200, 20);
+				this.lblValues[i].Size = new System.Drawing.Size(140, 20);
 				this.Controls.Add(this.lblCaptions[i]);
 				this.Controls.Add(this.lblValues[i]);
 			}
@@ -91,7 +91,7 @@ namespace KonfiguratorOberflaeche
 			// buttonClose
 			// 
 			this.buttonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonClose.Location = new System.Drawing.Point(378, 310);
+			this.buttonClose.Location = new System.Drawing.Point(398, 310);
 			this.buttonClose.Name = "buttonClose";
 			this.buttonClose.Size = new System.Drawing.Size(92, 26);
 			this.buttonClose.TabIndex = 0;
@@ -100,7 +100,7 @@ namespace KonfiguratorOberflaeche
 			// 
 			this.AcceptButton = this.buttonClose;
 			this.CancelButton = this.buttonClose;
-			this.ClientSize = new System.Drawing.Size(486, 350);
+			this.ClientSize = new System.Drawing.Size(506, 350);
 			this.Controls.Add(this.buttonClose);
 			this.ForeColor = System.Drawing.Color.FromArgb(79, 88, 98);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
