@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,17 +27,16 @@ namespace KonfiguratorOberflaeche.Tests
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
         }
 
-        // Clicks a button of a shown form; message boxes and dialogs it opens are answered by
-        // handle (a dialog of type T gets handle(form), a message box gets its text recorded and
-        // is closed).
-        static List<string> Click(Form f, string button, Action<Form> handle = null)
+        // Runs act; message boxes and dialogs it opens are answered: a dialog gets handle(form),
+        // a message box has its text recorded and is closed.
+        internal static List<string> While(Action act, Action<Form> handle = null)
         {
             var texts = new List<string>();
-            var seen = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            var seen = Application.OpenForms.Cast<Form>().ToList();
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                foreach (Form o in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                foreach (Form o in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (seen.Contains(o) || !o.Visible) continue;
                     seen.Add(o);
@@ -51,13 +51,18 @@ namespace KonfiguratorOberflaeche.Tests
             t.Start();
             try
             {
-                ((Button)f.Controls.Find(button, true)[0]).PerformClick();
+                act();
             }
             finally
             {
                 t.Stop();
             }
             return texts;
+        }
+
+        internal static List<string> Click(Form f, string button, Action<Form> handle = null)
+        {
+            return While(((Button)f.Controls.Find(button, true)[0]).PerformClick, handle);
         }
 
         T Shown<T>(T f) where T : Form
@@ -205,6 +210,104 @@ namespace KonfiguratorOberflaeche.Tests
             var about = Shown(new About());
             Click(about, "buttonOK");
             Assert.False(Form1.bInfoActive);
+        }
+    }
+
+    /// <summary>
+    /// The dialogs the main window opens, on the shipped data as Form1 joins the parts.
+    /// </summary>
+    public class DialogsInTheProgramTests : IDisposable
+    {
+        Form1 form;
+        readonly AnlageDim ad;
+
+        public DialogsInTheProgramTests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dialogtests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("ALLUSERSPROFILE", dir);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+            DialogTests.While(() => form = new Form1(), f =>
+            {
+                ((Disclaimer)f).SetCheckBoxes(true, true);
+                f.DialogResult = DialogResult.OK;
+            });
+            form.Show();
+            Application.DoEvents();
+            ad = form.Controls.OfType<AnlageDim>().Single();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < end)
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        static MyControls.MultilineButton[] Rows(Form f, string list)
+        {
+            return f.Controls.Find(list, true)[0].Controls.OfType<MyControls.MultilineButton>().Where(b => b.Visible).ToArray();
+        }
+
+        [Fact]
+        public void BdewWithCosPhi09RaisesTheDimensioningOfTheSingleInverterMatrix()
+        {
+            // The same layout (its PV power) before and after.
+            Func<string, MyControls.MyButton> cell = power => ad.singelInvPanel1.singleInverterMatrixControl1.Controls.OfType<MyControls.MyButton>()
+                .First(b => b.Visible && (power == null || b.strTextPower == power));
+            string layout = cell(null).strTextPower;
+            int before = int.Parse(cell(layout).strTextDimRel.TrimEnd('%'));
+            DialogTests.While(() => ad.modCalc1.lblGuidelines.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(ad.modCalc1.lblGuidelines, new object[] { EventArgs.Empty }), f =>
+            {
+                ((RadioButton)f.Controls.Find("rbBdew", true)[0]).Checked = true;
+                DialogTests.Click(f, "buttonOK");
+            });
+            ad.modCalc1.cosPhi.Value = 0.90m;
+            ad.UpdateSingleInverter();
+            Assert.IsType<BdewGuideline>(ad.ActiveGuideline);
+            Assert.InRange(int.Parse(cell(layout).strTextDimRel.TrimEnd('%')), before / 0.9 - 1, before / 0.9 + 1);
+        }
+
+        [Fact]
+        public void ProposalChosenInProfessionalFormBecomesTheConfiguration()
+        {
+            form.OnModCalc();
+            foreach (ListViewItem item in ad.modCalc1.GRInvListView.Items)
+                item.Checked = true;
+            ad.modCalc1.NumModules.Text = "30";
+            string chosen = null;
+            DialogTests.While(ad.ShowProfForm, f =>
+            {
+                DialogTests.Click(f, "buttonCalc");
+                WaitFor(() => Rows(f, "buttonList1").Length > 0);
+                Rows(f, "buttonList1")[0].PerformClick();
+                WaitFor(() => Rows(f, "buttonList2").Length > 0);
+                MyControls.MultilineButton sub = Rows(f, "buttonList2").Last();
+                chosen = sub.Text1;
+                sub.PerformClick();
+            });
+            WaitFor(() => ad.uiStatus == 2);
+            Assert.StartsWith(ad.modCalc1.NumInv1.Text + " x " + ad.strPublicInvNames[0] + ": " + ad.modCalc1.NumMod1.Text + " ", chosen);
+            Assert.Contains(" x " + ad.modCalc1.NumStr1.Text + " ", chosen);
+        }
+
+        [Fact]
+        public void ModuleDataSheetShowsTheSelectedModule()
+        {
+            string shown = null;
+            DialogTests.While(ad.ShowModuleData, f =>
+            {
+                shown = f.Controls.Find("lblValue0", true)[0].Text + "/" + f.Controls.Find("lblValue1", true)[0].Text;
+                f.Close();
+            });
+            Assert.Equal(ad.singelInvPanel1.ManufacturerCombo.Text + "/" + ad.singelInvPanel1.ModuleNameCombo.Text, shown);
         }
     }
 }

@@ -28,10 +28,9 @@ namespace KonfiguratorOberflaeche
 		private System.ComponentModel.Container components = null;
 
 		/// <summary>
-		/// The multi-inverter view passes false for bPowerReductionAllowed: there a VDE plant
-		/// uses a power control box (see AnlageDim.SetModCalc).
+		/// The multi-inverter view passes false for bSingleInv; both views offer the same choice.
 		/// </summary>
-		public Guidelines(AnlageDim adIn, bool bPowerReductionAllowed)
+		public Guidelines(AnlageDim adIn, bool bSingleInv)
 		{
 			InitializeComponent();
 
@@ -49,8 +48,7 @@ namespace KonfiguratorOberflaeche
 			rbBdew.Checked = adMain.ActiveGuideline is BdewGuideline;
 			rbVde.Checked = adMain.ActiveGuideline is VdeArN4105Guideline;
 			rbNone.Checked = !rbBdew.Checked && !rbVde.Checked;
-			rbPowerReduction.Enabled = bPowerReductionAllowed;
-			rbPowerReduction.Checked = bPowerReductionAllowed && adMain.UsePowerReduction;
+			rbPowerReduction.Checked = adMain.UsePowerReduction;
 			rbPcb.Checked = !rbPowerReduction.Checked;
 			groupBox2.Enabled = rbVde.Checked;
 		}
@@ -94,21 +92,21 @@ namespace KonfiguratorOberflaeche
 			// 
 			this.rbNone.Location = new System.Drawing.Point(12, 20);
 			this.rbNone.Name = "rbNone";
-			this.rbNone.Size = new System.Drawing.Size(260, 22);
+			this.rbNone.Size = new System.Drawing.Size(320, 22);
 			this.rbNone.TabIndex = 0;
 			// 
 			// rbBdew
 			// 
 			this.rbBdew.Location = new System.Drawing.Point(12, 46);
 			this.rbBdew.Name = "rbBdew";
-			this.rbBdew.Size = new System.Drawing.Size(260, 22);
+			this.rbBdew.Size = new System.Drawing.Size(320, 22);
 			this.rbBdew.TabIndex = 1;
 			// 
 			// rbVde
 			// 
 			this.rbVde.Location = new System.Drawing.Point(12, 72);
 			this.rbVde.Name = "rbVde";
-			this.rbVde.Size = new System.Drawing.Size(260, 22);
+			this.rbVde.Size = new System.Drawing.Size(320, 22);
 			this.rbVde.TabIndex = 2;
 			this.rbVde.CheckedChanged += new System.EventHandler(this.rbVde_CheckedChanged);
 			// 
@@ -119,7 +117,7 @@ namespace KonfiguratorOberflaeche
 			this.groupBox1.Controls.Add(this.rbVde);
 			this.groupBox1.Location = new System.Drawing.Point(12, 12);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(284, 104);
+			this.groupBox1.Size = new System.Drawing.Size(344, 104);
 			this.groupBox1.TabIndex = 0;
 			this.groupBox1.TabStop = false;
 			// 
@@ -127,14 +125,14 @@ namespace KonfiguratorOberflaeche
 			// 
 			this.rbPowerReduction.Location = new System.Drawing.Point(12, 20);
 			this.rbPowerReduction.Name = "rbPowerReduction";
-			this.rbPowerReduction.Size = new System.Drawing.Size(260, 22);
+			this.rbPowerReduction.Size = new System.Drawing.Size(320, 22);
 			this.rbPowerReduction.TabIndex = 0;
 			// 
 			// rbPcb
 			// 
 			this.rbPcb.Location = new System.Drawing.Point(12, 46);
 			this.rbPcb.Name = "rbPcb";
-			this.rbPcb.Size = new System.Drawing.Size(260, 22);
+			this.rbPcb.Size = new System.Drawing.Size(320, 22);
 			this.rbPcb.TabIndex = 1;
 			// 
 			// groupBox2
@@ -143,13 +141,13 @@ namespace KonfiguratorOberflaeche
 			this.groupBox2.Controls.Add(this.rbPcb);
 			this.groupBox2.Location = new System.Drawing.Point(12, 124);
 			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new System.Drawing.Size(284, 78);
+			this.groupBox2.Size = new System.Drawing.Size(344, 78);
 			this.groupBox2.TabIndex = 1;
 			this.groupBox2.TabStop = false;
 			// 
 			// buttonOK
 			// 
-			this.buttonOK.Location = new System.Drawing.Point(106, 214);
+			this.buttonOK.Location = new System.Drawing.Point(166, 214);
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.Size = new System.Drawing.Size(92, 26);
 			this.buttonOK.TabIndex = 2;
@@ -158,7 +156,7 @@ namespace KonfiguratorOberflaeche
 			// buttonCanc
 			// 
 			this.buttonCanc.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCanc.Location = new System.Drawing.Point(204, 214);
+			this.buttonCanc.Location = new System.Drawing.Point(264, 214);
 			this.buttonCanc.Name = "buttonCanc";
 			this.buttonCanc.Size = new System.Drawing.Size(92, 26);
 			this.buttonCanc.TabIndex = 3;
@@ -167,7 +165,7 @@ namespace KonfiguratorOberflaeche
 			// 
 			this.AcceptButton = this.buttonOK;
 			this.CancelButton = this.buttonCanc;
-			this.ClientSize = new System.Drawing.Size(308, 252);
+			this.ClientSize = new System.Drawing.Size(368, 252);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.buttonOK);
