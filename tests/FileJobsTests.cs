@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace KonfiguratorOberflaeche.Tests
+{
+    /// <summary>
+    /// The File and Database jobs as Form1 joins them: each test starts the program on a fresh
+    /// data folder; a timer answers its dialogs as a user would (the disclaimer, the save question
+    /// with <see cref="answer"/>, file dialogs with <see cref="fileToChoose"/>, the rest through
+    /// <see cref="onDialog"/>) and records the message texts.
+    /// </summary>
+    public class FileJobsTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "filejobs-" + Guid.NewGuid().ToString("N"));
+        readonly Timer dialogs = new Timer { Interval = 100 };
+        readonly List<Form> handled = new List<Form>();
+        readonly List<string> messages = new List<string>();
+        Form1 form;
+        string fileToChoose;
+        string answer = "No";
+        Action<Form> onDialog;
+
+        public FileJobsTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("ALLUSERSPROFILE", dir);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+            dialogs.Tick += Answer;
+            dialogs.Start();
+        }
+
+        public void Dispose()
+        {
+            dialogs.Stop();
+            form.Dispose();
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !handled.Contains(f)).ToArray())
+            {
+                handled.Add(f);
+                if (f is Disclaimer)
+                {
+                    ((Disclaimer)f).SetCheckBoxes(true, true);
+                    f.DialogResult = DialogResult.OK;
+                }
+                else if (f.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == answer);
+                    if (b != null) b.PerformClick(); else f.Close();
+                }
+                else if (f.GetType().Name == "DialogForm")
+                {
+                    // Mono's file dialog: type the name and accept.
+                    All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileToChoose;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+                else if (onDialog != null && f != form)
+                {
+                    onDialog(f);
+                }
+            }
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        static void Click(Form f, string button)
+        {
+            ((Button)f.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        void Start()
+        {
+            handled.Clear();
+            form = new Form1();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        AnlageDim Ad { get { return form.Controls.OfType<AnlageDim>().Single(); } }
+
+        string DataDir { get { return (string)typeof(Form1).GetField("strExePath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); } }
+
+        void Menu(string handler)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        void WaitForStatus(uint status)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (Ad.uiStatus != status && DateTime.Now < end)
+            {
+                Application.DoEvents();
+            }
+            Assert.Equal(status, Ad.uiStatus);
+        }
+
+        static string Key(string key)
+        {
+            return StaticMethods.rm.GetString(key, StaticMethods.culture);
+        }
+
+        [Fact]
+        public void SaveAsThenOpenRestoresAMultiInverterConfiguration()
+        {
+            Start();
+            AnlageDim ad = Ad;
+            form.OnModCalc();
+            ad.modCalc1.NumModules.Text = "1000";
+            ad.modCalc1.ClickCalc(null, EventArgs.Empty);
+            WaitForStatus(2);
+            Assert.Equal(2u, ad.uiPublicNumValidInvs);
+            string[] inverters = ad.strPublicInvNames.Take(2).ToArray();
+            string[] favourites = ad.singelInvPanel1.cmbModFav.Items.Cast<string>().ToArray();
+            fileToChoose = Path.Combine(dir, "multi.fkcfg");
+            Menu("SaveButton_Click");
+
+            ad.modCalc1.LocationCombo2.SelectedIndex = 1;
+            ad.modCalc1.NumModules.Text = "50";
+            ad.singelInvPanel1.cmbModFav.Items.Clear();
+            Menu("LoadButton_Click");
+            WaitForStatus(2);
+
+            Assert.Equal(new[] { "Germany", "Berlin", "1000" }, new[] { ad.modCalc1.CountryCombo2.Text, ad.modCalc1.LocationCombo2.Text, ad.modCalc1.NumModules.Text });
+            Assert.Equal(inverters, ad.strPublicInvNames.Take(2));
+            Assert.Equal(favourites, ad.singelInvPanel1.cmbModFav.Items.Cast<string>());
+            Assert.Equal(typeof(NoGuideline), ad.ActiveGuideline.GetType());
+        }
+
+        [Fact]
+        public void CloseAsksToSaveAutosavesAndTheNextStartAndNewRestoreThatState()
+        {
+            Start();
+            SingelInvPanel panel = Ad.singelInvPanel1;
+            panel.LocationCombo.SelectedIndex = panel.LocationCombo.Items.Count - 1;
+            string city = panel.LocationCombo.Text;
+            panel.singleInverterMatrixControl1.Controls.OfType<MyControls.MyButton>().First(b => b.Visible).PerformClick();
+            answer = "Cancel";
+            form.Close();
+            Assert.False(form.IsDisposed);
+            answer = "No";
+            form.Close();
+            Assert.True(form.IsDisposed);
+            Assert.Equal(2, messages.Count(m => m == Key("AskSave")));
+
+            Start();
+            panel = Ad.singelInvPanel1;
+            Assert.Equal(city, panel.LocationCombo.Text);
+            Assert.Equal(0u, Ad.uiStatus);
+            panel.LocationCombo.SelectedIndex = 0;
+            Menu("NewButton_Click");
+            Assert.Equal(city, panel.LocationCombo.Text);
+        }
+
+        [Fact]
+        public void OverviewSheetAgreesWithTheSingleInverterMatrix()
+        {
+            Start();
+            var sheet = new ModOverview(Ad);
+            sheet.Show();
+            ListView table = All(sheet).OfType<ListView>().Single();
+            int column = table.Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == "IV 8k");
+            Assert.Contains(table.Items.Cast<ListViewItem>(), row => row.Text == "30" && row.SubItems[column].Text == "3 x 10  105%");
+            sheet.Dispose();
+        }
+
+        [Fact]
+        public void NewLocationWithItsTemperaturesReachesTheSizing()
+        {
+            Start();
+            onDialog = f =>
+            {
+                NewLocation nl = f as NewLocation;
+                if (nl != null)
+                {
+                    nl.stadt.Text = "Testort";
+                    nl.minTemp.Text = "-30";
+                    nl.maxTemp.Text = "80";
+                    Click(nl, "buttonOK");
+                }
+                else if (f is LocationDB)
+                {
+                    Assert.False(f.Controls.Find("DelLocation", true)[0].Enabled);
+                    // Posted, so that the timer is free to answer the nested dialog.
+                    f.BeginInvoke((Action)(() => { Click(f, "NewLocation"); Click(f, "buttonOK"); }));
+                }
+            };
+            Ad.ChangeLocation();
+
+            Assert.Equal("*Testort*", Ad.singelInvPanel1.LocationCombo.Text);
+            MyTypes.CalcSingleInverterStruct sizing = Ad.values;
+            Assert.Equal(-30, sizing.dCold);
+            var back = new KonfiguratorPC();
+            back.ReadXml(new StreamReader(DataDir + "\\data.fdata"));
+            Assert.Equal(80, back.WetterDB.FindByLandIdOrtName("Austria", "*Testort*").MaxTemp);
+        }
+
+        [Fact]
+        public void ImportedFavouriteOfAnUnknownModuleAddsTheModule()
+        {
+            Start();
+            var fav = DataTests.Load<KonfiguratorPC>("data.xml");
+            fav.Hersteller.AddHerstellerRow("Hersteller Z");
+            fav.Modul.AddModulRow(fav.Hersteller.FindByHerstellerId("Hersteller Z"), "Z-72 400", 49.5f, 10.3f, 41.2f, 9.71f, -0.29f, 0, false, 1500, 0.05f, -0.36f, true);
+            fileToChoose = Path.Combine(dir, "fav.mfav");
+            fav.Modul.Cast<KonfiguratorPC.ModulRow>().Where(m => m.ModulId != "Z-72 400").ToList().ForEach(m => m.Delete());
+            fav.EnforceConstraints = false;
+            fav.Modul.WriteXml(fileToChoose);
+            onDialog = f => ((AddChModule)f).buttonOK_Click(null, null);
+            form.OpenFavdataFile();
+
+            Assert.Equal(Key("UnknownNewModFav"), messages[0]);
+            Assert.Contains("Hersteller Z -- Z-72 400", Ad.singelInvPanel1.cmbModFav.Items.Cast<string>());
+            var back = new KonfiguratorPC();
+            back.ReadXml(new StreamReader(DataDir + "\\data.fdata"));
+            KonfiguratorPC.ModulRow row = back.Modul.FindByHerstellerIdModulId("Hersteller Z", "*Z-72 400*");
+            Assert.Equal(new[] { 49.5f, -0.29f, -0.36f, 1500f }, new[] { row.OpenCircuitVoltage, row.TempKoeff, row.TempKoeffP, row.Systemspannung });
+            Assert.True(row.UserDef && row.TL_compatible);
+        }
+
+        [Fact]
+        public void AFileNamingAnUnknownModuleIsRefusedOnOpenAndOnTheCommandLine()
+        {
+            var cfg = DataTests.Load<CfgInfos>("cfg.xml");
+            cfg.WRDim[0].Module = "Unbekannt";
+            string file = Path.Combine(dir, "bad.fkcfg");
+            cfg.WriteXml(file);
+            FieldInfo arg = typeof(Form1).GetField("bArgUsed", BindingFlags.NonPublic | BindingFlags.Static);
+            typeof(Form1).GetField("sFile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, file);
+            arg.SetValue(null, true);
+            try
+            {
+                Start();
+            }
+            finally
+            {
+                arg.SetValue(null, false);
+            }
+            Assert.Equal(Key("ErrorLoadFile"), messages.Last());
+            Assert.Equal("A-60M 280", Ad.singelInvPanel1.ModuleNameCombo.Text);
+
+            messages.Clear();
+            fileToChoose = file;
+            Menu("LoadButton_Click");
+            Assert.Equal(new[] { Key("ErrorModule") + " Hersteller A Unbekannt", Key("ErrorLoadFile") }, messages);
+        }
+    }
+}
