@@ -4002,8 +4002,9 @@ namespace KonfiguratorOberflaeche
 				this.GakError.Visible = true;
 				this.SetPictureBox(GAKTypes.eGAKNone, 0);
                 // More than 6 strings cannot be connected directly, so the selection switches to
-                // the DC-Box 60/12. If that text is not in the list, the assignment has no effect.
-                if(!IsDirectPossible(out strError))
+                // the DC-Box 60/12. If that text is not in the list, the assignment has no effect
+                // (Mono would clear the selection instead, hence the Contains).
+                if(!IsDirectPossible(out strError) && cmbConnOptions.Items.Contains(strAnschlussDCBox6012))
                 {
                     cmbConnOptions.SelectedItem = strAnschlussDCBox6012;
                 }
@@ -4543,6 +4544,11 @@ namespace KonfiguratorOberflaeche
 		/// </summary>
 		private void ValCheckText(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono validates every page when the form closes, also hidden ones without data.
+            if (!this.Visible)
+            {
+                return;
+            }
             if (StaticMethods.CheckUDBUIntVals(sender, e))
             {
                 this.UpdateCalc();
