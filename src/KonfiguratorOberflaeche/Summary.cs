@@ -277,6 +277,9 @@ namespace KonfiguratorOberflaeche
             }
             else
             {
+                // Page 1 may have been left hidden by a tab of an earlier, larger plant.
+                summaryPanel1.Visible = true;
+                summaryPicture1.Visible = true;
                 summaryPanel2.Visible = false;
                 summaryPicture2.Visible = false;
                 lblTeilanl2.Visible = false;
