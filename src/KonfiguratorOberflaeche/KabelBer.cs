@@ -4544,8 +4544,8 @@ namespace KonfiguratorOberflaeche
 		/// </summary>
 		private void ValCheckText(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Mono validates every page when the form closes, also hidden ones without data.
-            if (!this.Visible)
+            // Mono validates every page when the form closes, also unused ones without an option.
+            if (cmbConnOptions.SelectedItem == null)
             {
                 return;
             }

@@ -324,9 +324,11 @@ namespace MyControls
       {
         for (int y = 0; y < iNumVer; y++)
         {
-          // Clearing names stops a hidden cell from keeping the name of a layout shown earlier.
+          // Clearing names and frames stops a hidden cell from keeping the name or best-config
+          // frame of a layout shown earlier.
           buttonArray[x][y].Visible = false;
           buttonArray[x][y].Name = "";
+          buttonArray[x][y].SetBestConfig(false);
         }
       }
       int k = 0;
