@@ -127,27 +127,54 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.True(InFront(form.kabelBer1));
         }
 
-        [Fact]
-        public void ModuleCalculationFindsACombinationAndLeadsToTheSummary()
+        private void Calculate(string modules, Func<ListViewItem, bool> tick)
         {
             Raise(OverviewPart("lblModCalc"), "OnClick");
             foreach (ListViewItem item in ad.modCalc1.GRInvListView.Items)
             {
-                item.Checked = true;
+                item.Checked = tick(item);
             }
-            ad.modCalc1.NumModules.Text = "30";
+            ad.modCalc1.NumModules.Text = modules;
             ad.modCalc1.ClickCalc(null, EventArgs.Empty);
             DateTime end = DateTime.Now.AddSeconds(60);
             while (ad.uiStatus != 2 && DateTime.Now < end)
             {
                 Application.DoEvents();
             }
+        }
+
+        [Fact]
+        public void ModuleCalculationFindsACombinationAndLeadsToTheSummary()
+        {
+            Calculate("30", item => true);
 
             Assert.Equal(2u, ad.uiStatus);
             Assert.True(ad.modCalc1.InvGroup1.Visible);
             Assert.InRange(ad.uiPublicNumValidInvs, 1u, 3u);
             Raise(OverviewPart("lblStepSummary"), "OnClick");
             Assert.True(InFront(form.summary1));
+        }
+
+        [Fact]
+        public void ModuleCalculationUnderCosPhiBelowOneRanksByFiniteRatios()
+        {
+            ad.ActiveGuideline = new BdewGuideline(false, 0.9f);
+            Calculate("30", item => item.Text.Contains("IV "));
+
+            var values = (MyTypes.InverterValueStruct[])typeof(ConfigsOfSingleInverter).GetField("InverterValues", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Contains(values, v => v.ulConfigurationValue > BasicConfigAlg.CalcCfgValue(float.PositiveInfinity, 1000));
+        }
+
+        [Fact]
+        public void InverterWithoutPossibleStringsIsNeverProposed()
+        {
+            // A high-voltage module: its cold MPP voltage is above the G1's 420 V, not the IG WG 1.3's 500 V.
+            KonfiguratorPC.ModulRow m = AnlageDim.dsConfigurator.Modul.FindByHerstellerIdModulId(ad.singelInvPanel1.ManufacturerCombo.Text, ad.singelInvPanel1.ModuleNameCombo.Text);
+            m.Voltage_at_MPP = 400;
+            m.OpenCircuitVoltage = 420;
+            m.Current_at_MPP = 0.5f;
+            Calculate("30", item => item.Text == "Torvavel IG WG 1.3" || item.Text == "Torvavel G1");
+            Assert.DoesNotContain("G1", ad.modCalc1.InvGroup1.Text + ad.modCalc1.InvGroup2.Text);
         }
 
         [Fact]

@@ -158,7 +158,7 @@ namespace KonfiguratorOberflaeche
 			this.lblDB.BackColor = colorBar;
 			this.lblDB.Location = new System.Drawing.Point(744, 24);
 			this.lblDB.Name = "lblDB";
-			this.lblDB.Size = new System.Drawing.Size(100, 24);
+			this.lblDB.Size = new System.Drawing.Size(80, 24);
 			this.lblDB.TabIndex = 6;
 			this.lblDB.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.lblDB.MouseEnter += new System.EventHandler(this.lblDB_MouseEnter);
