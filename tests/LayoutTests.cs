@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace KonfiguratorOberflaeche.Tests
+{
+    public class LayoutTests
+    {
+        // ApplyResources leaves a control whose "<name>.Location" is missing at 0,0 (a column
+        // header needs its Width), so each name these classes lay out from their .resx needs one.
+        static readonly string[] classes = { "Form1", "AnlageDim", "ModCalc", "SingleInverterMatrixControl",
+            "CalcBar", "Disclaimer", "Summary", "SummaryPanel" };
+
+        [Fact]
+        public void EveryControlLaidOutFromAResxHasItsPlace()
+        {
+            var dir = new DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "src", "KonfiguratorOberflaeche")))
+                dir = dir.Parent;
+            var types = typeof(Form1).Assembly.GetTypes();
+            var missing = new List<string>();
+            foreach (var file in Directory.GetFiles(Path.Combine(dir.FullName, "src"), "*.cs", SearchOption.AllDirectories))
+            {
+                var text = File.ReadAllText(file);
+                var m = Regex.Match(text, @"new System\.ComponentModel\.ComponentResourceManager\(typeof\((\w+)\)\)");
+                if (!m.Success || !classes.Contains(m.Groups[1].Value))
+                    continue;
+                var set = new ComponentResourceManager(types.Single(t => t.Name == m.Groups[1].Value))
+                    .GetResourceSet(CultureInfo.InvariantCulture, true, false);
+                missing.AddRange(Regex.Matches(text, @"ApplyResources\(this\.(\w+),").Cast<Match>()
+                    .Select(a => a.Groups[1].Value)
+                    .Where(n => set.GetObject(n + ".Location") == null && set.GetObject(n + ".Width") == null)
+                    .Select(n => m.Groups[1].Value + "." + n));
+            }
+            Assert.Empty(missing);
+        }
+    }
+}
