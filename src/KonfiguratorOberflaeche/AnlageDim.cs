@@ -616,6 +616,9 @@ namespace KonfiguratorOberflaeche
         /// </summary>
         public void UpdateComboBoxes()
         {
+            // Mono's ComboBox drops its selection when rows are added to its view; the view's position keeps it.
+            singelInvPanel1.ManufacturerCombo.SelectedIndex = modCalc1.ManufacturerCombo2.SelectedIndex = BindingContext[singelInvPanel1.ManufacturerCombo.DataSource].Position;
+            singelInvPanel1.CountryCombo.SelectedIndex = modCalc1.CountryCombo2.SelectedIndex = BindingContext[singelInvPanel1.CountryCombo.DataSource].Position;
             this.ChangeM();
             this.ChangeC();
         }
