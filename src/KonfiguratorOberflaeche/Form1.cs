@@ -1412,6 +1412,8 @@ namespace KonfiguratorOberflaeche
 			}
 			HttpWebResponse wResp = (HttpWebResponse) wReq.GetResponse ();
 			kv.ReadXml (wResp.GetResponseStream ());
+			// Mono keeps the connection until the response is closed; two open ones block the next request.
+			wResp.Close ();
 		}
 		private void DoUpdate (KonfiguratorGen data)
 		{
@@ -1790,6 +1792,7 @@ namespace KonfiguratorOberflaeche
                                 }
                                 wResp = (System.Net.HttpWebResponse)wReq.GetResponse();
                                 data.ReadXml(wResp.GetResponseStream());
+                                wResp.Close();
                                 if (data.PrgVersion.Count == 1)
                                 {
                                     DoUpdate(data);
