@@ -16,7 +16,7 @@ namespace KonfiguratorOberflaeche.Tests
     /// program on a fresh data folder; a timer answers the modal dialogs (disclaimer, message
     /// boxes, file dialogs) the way a user would.
     /// </summary>
-    public class UiTests : IDisposable
+    public partial class UiTests : IDisposable
     {
         private readonly Timer dialogs = new Timer { Interval = 100 };
         private readonly Form1 form;
