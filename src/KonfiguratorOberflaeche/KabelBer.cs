@@ -3605,7 +3605,8 @@ namespace KonfiguratorOberflaeche
 			Graphics myGraphics = this.CreateGraphics();
 			Size s = this.Size;
 
-			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, myGraphics);
+			// 32bpp ARGB: Mono's libgdiplus crashes in RotateFlip (PrintPage) on the PArgb bitmap made after a Graphics.
+			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 			Graphics memoryGraphics = Graphics.FromImage(memoryImage1);
 			IntPtr dc1 = myGraphics.GetHdc();
 			IntPtr dc2 = memoryGraphics.GetHdc();

@@ -893,6 +893,18 @@ namespace KonfiguratorOberflaeche
                     // size.
                     printUebersicht.PrinterSettings.DefaultPageSettings.PaperSize = GetA4PaperSizeIfAvailable(printUebersicht.PrinterSettings, System.Drawing.Printing.PaperKind.A4);
 
+                    // Mono (its preview has a ToolBar, .NET's a ToolStrip): its PrintDialog wraps the
+                    // document's PrintController, so the preview would print instead of showing; its
+                    // preview sizes a page by PaperSize alone; its print button (Tag 0) only writes
+                    // to the console: there A4 is given turned, and the button leads to Print() below.
+                    foreach (Control c in ppvdialog.Controls)
+                        if (c is ToolBar)
+                        {
+                            printUebersicht.PrintController = new StandardPrintController();
+                            printUebersicht.DefaultPageSettings.Landscape = false;
+                            printUebersicht.DefaultPageSettings.PaperSize = new PaperSize("A4", 1169, 827);
+                            ((ToolBar)c).ButtonClick += delegate(object o, ToolBarButtonClickEventArgs a) { if (0.Equals(a.Button.Tag)) { printUebersicht.PrintController = new StandardPrintController(); ppvdialog.DialogResult = DialogResult.OK; } };
+                        }
                     ppvdialog.ShowDialog();
 
                     if (ppvdialog.DialogResult == DialogResult.Cancel)
@@ -1950,10 +1962,6 @@ namespace KonfiguratorOberflaeche
 
                 // Page content is restarted
                 iDruckZeile = 0;
-
-                // Disposes the Graphics handed in by the print system; this only happens on the
-                // last page.
-                grfx.Dispose();
             }
         }
 
