@@ -896,13 +896,17 @@ namespace KonfiguratorOberflaeche
                     // Mono (its preview has a ToolBar, .NET's a ToolStrip): its PrintDialog wraps the
                     // document's PrintController, so the preview would print instead of showing; its
                     // preview sizes a page by PaperSize alone; its print button (Tag 0) only writes
-                    // to the console: there A4 is given turned, and the button leads to Print() below.
+                    // to the console; its PostScript text takes points as device units: there A4 is
+                    // given turned at 72 dpi, and the button leads to Print() below.
                     foreach (Control c in ppvdialog.Controls)
                         if (c is ToolBar)
                         {
                             printUebersicht.PrintController = new StandardPrintController();
                             printUebersicht.DefaultPageSettings.Landscape = false;
                             printUebersicht.DefaultPageSettings.PaperSize = new PaperSize("A4", 1169, 827);
+                            PrinterResolution dpi72 = new PrinterResolution();
+                            dpi72.X = dpi72.Y = 72;
+                            printUebersicht.DefaultPageSettings.PrinterResolution = dpi72;
                             ((ToolBar)c).ButtonClick += delegate(object o, ToolBarButtonClickEventArgs a) { if (0.Equals(a.Button.Tag)) { printUebersicht.PrintController = new StandardPrintController(); ppvdialog.DialogResult = DialogResult.OK; } };
                         }
                     ppvdialog.ShowDialog();
@@ -1692,7 +1696,10 @@ namespace KonfiguratorOberflaeche
             // Set graphics settings
             Graphics grfx = e.Graphics;
             // All coordinates and sizes below are in millimetres, sized for an A4 landscape page.
-            grfx.PageUnit = GraphicsUnit.Millimeter;
+            // Millimetres by world transform, fonts in them: Mono's libgdiplus places text in device
+            // units whatever the PageUnit (and hands every page the same Graphics).
+            grfx.PageUnit = GraphicsUnit.Pixel;
+            grfx.Transform = new System.Drawing.Drawing2D.Matrix(grfx.DpiX / 25.4f, 0, 0, grfx.DpiY / 25.4f, 0, 0);
 
             // HasMorePages stays true until the last data row has been drawn; the page handler is
             // then called again and continues at iDruckZeile.
@@ -1720,14 +1727,14 @@ namespace KonfiguratorOberflaeche
             drawFormat = new StringFormat();
             drawFormat.Alignment = StringAlignment.Near;
             Font drawFont;
-            drawFont = new Font("Arial", 12);
+            drawFont = new Font("Arial", 12 * 25.4f / 72, GraphicsUnit.World);
 
             /* Draw content, text, lines, frames */
             // Draw the title on page top:
             String textHeaderUebersicht = StaticMethods.rm.GetString("UebersichtTitel", StaticMethods.culture) + ": " + lblHerst.Text + " - " + lblModTyp.Text;
 
             grfx.DrawString(textHeaderUebersicht, drawFont, Brushes.Black, (float)(margeny + 2), (float)(margenx - 6), drawFormat);
-            drawFont = new Font("Arial", 8.5f);
+            drawFont = new Font("Arial", 8.5f * 25.4f / 72, GraphicsUnit.World);
 
             // Draw printoutheaderrow
             drawFormat.Alignment = StringAlignment.Center;
@@ -1813,7 +1820,7 @@ namespace KonfiguratorOberflaeche
             drawFormat.Alignment = StringAlignment.Near;
             // Bold font for the headings
             Font drawFontTwo;
-            drawFontTwo = new Font("Arial", 8.5f, FontStyle.Bold);
+            drawFontTwo = new Font("Arial", 8.5f * 25.4f / 72, FontStyle.Bold, GraphicsUnit.World);
             grfx.DrawString(StaticMethods.rm.GetString("LocData", StaticMethods.culture), drawFontTwo, Brushes.Black, (float)(margeny + cc - 5), (float)(margenx + ce + cd * 6), drawFormat);
 
             grfx.DrawString(lblStanortÜ.Text, drawFont, Brushes.Black, (float)(margeny + cc), (float)(margenx + ce + cd * 7), drawFormat);

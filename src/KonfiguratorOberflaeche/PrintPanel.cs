@@ -87,7 +87,8 @@ namespace KonfiguratorOberflaeche
 		{
 			Form form = this.FindForm();
 			Graphics myGraphics = form.CreateGraphics();
-			memoryImage = new Bitmap(form.ClientRectangle.Width, form.ClientRectangle.Height, myGraphics);
+			// 32bpp ARGB: Mono's libgdiplus crashes in RotateFlip (PrintPage) on the PArgb bitmap made after a Graphics.
+			memoryImage = new Bitmap(form.ClientRectangle.Width, form.ClientRectangle.Height);
 			Graphics memoryGraphics = Graphics.FromImage(memoryImage);
 			IntPtr dc1 = myGraphics.GetHdc();
 			IntPtr dc2 = memoryGraphics.GetHdc();
