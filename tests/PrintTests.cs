@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Reflection;
+using MyTypes;
+using Xunit;
+
+namespace KonfiguratorOberflaeche.Tests
+{
+    // Mono pages only for a valid printer: needs stubs/printer.sh running.
+    public class PrintTests
+    {
+        [Fact]
+        public void OverviewSheetPrintsTwentyOneRowsAPage()
+        {
+            // Berlin, on-roof, south 30°, A-60M 280: the "Serie S" family has 48 rows.
+            System.Environment.SetEnvironmentVariable("ALLUSERSPROFILE", System.IO.Path.GetTempPath()); // Form1's statics
+            AnlageDim.statWrParam = DataTests.Load<WRParam>("param.xml");
+            AnlageDim.dsConfigurator = DataTests.Load<KonfiguratorPC>("data.xml");
+            AnlageDim.statStrLand = "Germany";
+            AnlageDim.statStrStandort = "Berlin";
+            AnlageDim.statStrHersteller = "Hersteller A";
+            AnlageDim.statStrModultyp = "A-60M 280";
+            AnlageDim.statIntMountindex = 3;
+            AnlageDim.statUiAbwSueden = 180;
+            AnlageDim.statINeigungIndex = 30;
+            var sheet = new ModOverview(new AnlageDim());
+            typeof(ModOverview).GetField("iDruckTabellenGruppe", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sheet, 9);
+            FieldInfo row = typeof(ModOverview).GetField("iDruckZeile", BindingFlags.NonPublic | BindingFlags.Instance);
+            var nextRow = new List<int>();
+            sheet.printUebersicht.PrintPage += (s, e) => nextRow.Add((int)row.GetValue(sheet));
+            sheet.printUebersicht.PrintController = new PreviewPrintController();
+            sheet.printUebersicht.Print();
+            Assert.Equal(new[] { 21, 42, 0 }, nextRow); // the last page starts the next print at row 0
+        }
+    }
+}
