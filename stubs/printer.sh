@@ -12,8 +12,9 @@ fi
 mkdir -p "$PDF_DIR" /run/cups
 chmod 1777 "$PDF_DIR"
 sed -i "s|^#\?Out .*|Out $PDF_DIR|" /etc/cups/cups-pdf.conf
-lpstat -r >/dev/null 2>&1 || /usr/sbin/cupsd
-for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+up() { lpstat -r 2>/dev/null | grep -q "scheduler is running"; }
+up || /usr/sbin/cupsd
+for i in $(seq 20); do up && break; sleep 0.5; done
 # Mono draws a landscape page as landscape PostScript and also sends "landscape" to CUPS, whose
 # pstops then turns every page after the first: the queue takes PostScript as it comes.
 sed '/^\*LandscapeOrientation/i *cupsFilter: "application/postscript 0 -"\n*cupsFilter: "application/vnd.cups-postscript 0 -"' \
