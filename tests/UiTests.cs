@@ -26,6 +26,7 @@ namespace KonfiguratorOberflaeche.Tests
         private string fileToChoose;
         private bool printDialogShown;
         private string inverterInfoShown;
+        private string addedModuleTL;
 
         public UiTests()
         {
@@ -72,6 +73,11 @@ namespace KonfiguratorOberflaeche.Tests
                     // The print dialog; there is no printer here, so it is cancelled.
                     printDialogShown = true;
                     f.Close();
+                }
+                else if (f is AddChModule)
+                {
+                    addedModuleTL = ((AddChModule)f).cobx_TLcompatible.Text;
+                    ((AddChModule)f).buttonOK_Click(null, EventArgs.Empty);
                 }
                 else if (f.GetType().Name == "MessageBoxForm")
                 {
@@ -249,6 +255,22 @@ namespace KonfiguratorOberflaeche.Tests
 
             Assert.Contains(fav, panel.cmbModFav.Items.Cast<string>());
             Assert.Contains(fav, panel.mcBrother.cmbModFav.Items.Cast<string>());
+        }
+   
+        [Fact]
+        public void ImportedTLCompatibleModuleShowsJaAndIsStoredSo()
+        {
+            SingelInvPanel panel = ad.singelInvPanel1;
+            panel.cmbModFav.Items.Clear();
+            panel.cmbModFav.Items.Add("Hersteller A -- A-60M 280");
+            fileToChoose = Path.Combine(dir, "tl.mfav");
+            panel.ExportModfavs();
+            File.WriteAllText(fileToChoose, File.ReadAllText(fileToChoose).Replace("A-60M 280", "A-60M 999"));
+
+            form.OpenFavdataFile();
+
+            Assert.Equal(StaticMethods.rm.GetString("JA", StaticMethods.culture), addedModuleTL);
+            Assert.True(AnlageDim.dsConfigurator.Modul.Cast<KonfiguratorPC.ModulRow>().Single(m => m.ModulId.Contains("A-60M 999")).TL_compatible);
         }
     }
 }
