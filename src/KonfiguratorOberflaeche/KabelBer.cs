@@ -3605,7 +3605,8 @@ namespace KonfiguratorOberflaeche
 			Graphics myGraphics = this.CreateGraphics();
 			Size s = this.Size;
 
-			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, myGraphics);
+			// 32bpp ARGB: Mono's libgdiplus crashes in RotateFlip (PrintPage) on the PArgb bitmap made after a Graphics.
+			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 			Graphics memoryGraphics = Graphics.FromImage(memoryImage1);
 			IntPtr dc1 = myGraphics.GetHdc();
 			IntPtr dc2 = memoryGraphics.GetHdc();
@@ -4002,8 +4003,7 @@ namespace KonfiguratorOberflaeche
 				this.GakError.Visible = true;
 				this.SetPictureBox(GAKTypes.eGAKNone, 0);
                 // More than 6 strings cannot be connected directly, so the selection switches to
-                // the DC-Box 60/12. If that text is not in the list, the assignment has no effect
-                // (Mono would clear the selection instead, hence the Contains).
+                // the DC-Box 60/12. If that text is not in the list, the selection stays (Mono would clear it).
                 if(!IsDirectPossible(out strError) && cmbConnOptions.Items.Contains(strAnschlussDCBox6012))
                 {
                     cmbConnOptions.SelectedItem = strAnschlussDCBox6012;
