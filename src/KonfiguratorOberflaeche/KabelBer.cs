@@ -3605,7 +3605,8 @@ namespace KonfiguratorOberflaeche
 			Graphics myGraphics = this.CreateGraphics();
 			Size s = this.Size;
 
-			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, myGraphics);
+			// 32bpp ARGB: Mono's libgdiplus crashes in RotateFlip (PrintPage) on the PArgb bitmap made after a Graphics.
+			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 			Graphics memoryGraphics = Graphics.FromImage(memoryImage1);
 			IntPtr dc1 = myGraphics.GetHdc();
 			IntPtr dc2 = memoryGraphics.GetHdc();
@@ -4543,6 +4544,11 @@ namespace KonfiguratorOberflaeche
 		/// </summary>
 		private void ValCheckText(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono validates every page when the form closes, also unused ones without an option.
+            if (cmbConnOptions.SelectedItem == null)
+            {
+                return;
+            }
             if (StaticMethods.CheckUDBUIntVals(sender, e))
             {
                 this.UpdateCalc();
