@@ -123,9 +123,18 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.Equal(2u, ad.uiPublicNumValidInvs);
             string[] inverters = ad.strPublicInvNames.Take(2).ToArray();
             string[] favourites = ad.singelInvPanel1.cmbModFav.Items.Cast<string>().ToArray();
+            ad.ClickModCalcNext();
+            form.kabelBer1.ModCableLength.Text = "23";
+            ComboBox section = (ComboBox)form.kabelBer1.Controls.Find("ModCableSection", true)[0];
+            section.SelectedIndex = section.Items.Count - 1;
+            string sectionText = section.Text;
+            form.kabelBer1.activateKabelber2();
+            form.kabelBer2.ModCableLength.Text = "37";
             fileToChoose = Path.Combine(dir, "multi.fkcfg");
             Menu("SaveButton_Click");
 
+            form.kabelBer1.ModCableLength.Text = form.kabelBer2.ModCableLength.Text = "5";
+            section.SelectedIndex = 0;
             ad.modCalc1.LocationCombo2.SelectedIndex = 1;
             ad.modCalc1.NumModules.Text = "50";
             ad.singelInvPanel1.cmbModFav.Items.Clear();
@@ -136,6 +145,29 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.Equal(inverters, ad.strPublicInvNames.Take(2));
             Assert.Equal(favourites, ad.singelInvPanel1.cmbModFav.Items.Cast<string>());
             Assert.Equal(typeof(NoGuideline), ad.ActiveGuideline.GetType());
+            ad.ClickModCalcNext();
+            Assert.Equal(new[] { "23", sectionText }, new[] { form.kabelBer1.ModCableLength.Text, section.Text });
+            form.kabelBer1.activateKabelber2();
+            Assert.Equal("37", form.kabelBer2.ModCableLength.Text);
+        }
+
+        [Fact]
+        public void SaveAsThenOpenRestoresTheChosenSingleInverterCell()
+        {
+            Start();
+            AnlageDim ad = Ad;
+            MyControls.MyButton[] cells = ad.singelInvPanel1.singleInverterMatrixControl1.Controls.OfType<MyControls.MyButton>().Where(b => b.Visible).ToArray();
+            cells[1].PerformClick();
+            uint[] chosen = { ad.uiPublicModules[0], ad.uiPublicStrings[0] };
+            fileToChoose = Path.Combine(dir, "single.fkcfg");
+            Menu("SaveButton_Click");
+
+            cells[0].PerformClick();
+            Menu("LoadButton_Click");
+
+            Assert.Equal(1u, ad.uiStatus);
+            Assert.False(ad.bCalcWorkerThread);
+            Assert.Equal(chosen, new[] { ad.uiPublicModules[0], ad.uiPublicStrings[0] });
         }
 
         [Fact]

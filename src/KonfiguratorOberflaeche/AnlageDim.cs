@@ -1219,6 +1219,7 @@ namespace KonfiguratorOberflaeche
 	        // The flag is cleared first, so the calculate buttons start a new run instead of
 	        // cancelling again.
 	        bCalcWorkerThread=false;
+	        Form1.bOpenfile = false;
             
             if(myThread!=null)
 	        {
@@ -1811,6 +1812,8 @@ namespace KonfiguratorOberflaeche
                         GetListOfSubCombinationsCallback(finalEntry, sse, iIndex, iNumInv);
 			        }
 		        }
+		        // The recalculation that Open starts has shown its result with the restored cable values.
+		        Form1.bOpenfile = false;
 	        }
         }
 
@@ -2921,6 +2924,8 @@ namespace KonfiguratorOberflaeche
         private void ResetCableCalcValues()
         {
             int i;
+            // While Form1 opens a file (bOpenfile), the cable values it restored are kept.
+            if (Form1.bOpenfile) return;
             for (i = 0; i < 3; i++)
             {
                 bBoxUsed[i] = false;

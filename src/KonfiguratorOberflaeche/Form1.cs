@@ -1898,7 +1898,8 @@ namespace KonfiguratorOberflaeche
                 try
                 {
                     MyLoad(myFLD.FileName, false);
-                    anlageDim1.modCalc1.ClickCalc(this, null);
+                    // A single-inverter file keeps its chosen cell; only the others run the module calculation.
+                    if (anlageDim1.uiStatus != 1) anlageDim1.modCalc1.ClickCalc(this, null);
                 }
                 catch
                 {
@@ -1907,7 +1908,8 @@ namespace KonfiguratorOberflaeche
                 bChangedDokument = false;/*Wenn wir einmal aktiv neu bestimmen, 
 			                           * wird der CHANGED Status die nächsten male wieder gesetzt */
             }
-            bOpenfile = false;
+            // A running recalculation clears it when done (AnlageDim.OnWorkerThreadTimer).
+            bOpenfile = anlageDim1.bCalcWorkerThread;
         }
 		// Closing validates the active control only, as under .NET; Mono's WM_CLOSE would also
 		// validate the hidden, never filled cable pages and stop there.

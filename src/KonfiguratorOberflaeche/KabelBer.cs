@@ -1712,9 +1712,10 @@ namespace KonfiguratorOberflaeche
 				this.IMpp.Text=this.dIsc.ToString("F2");
 				this.Ull.Text=this.dUll.ToString("F2");
 				this.GakError.Text="";
-				// Only the first group copies stored lengths into the text boxes. The other groups
-				// get theirs from activateKabelber2/3 or keep what they had.
-				if(uiId==1)
+				// Only the first group copies stored lengths into the text boxes, and every group
+				// while a file is opened. The other groups get theirs from activateKabelber2/3 or
+				// keep what they had.
+				if(uiId==1 || Form1.bOpenfile)
 				{
 					this.ModCableLength.Text=uiInModCableLength.ToString();
 					this.GakCableLength.Text=uiInGakCableLength.ToString();

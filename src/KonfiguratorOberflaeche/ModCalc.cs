@@ -1968,7 +1968,8 @@ namespace KonfiguratorOberflaeche
             adMain.ResetLastCalculatedAcPower();
             adMain.ActiveGuideline.ResetCosPhi();
             adMain.ClickCalc();
-            bResetCableLengths = true;
+            // Not when opening a file: the sub-plants keep their restored lengths.
+            bResetCableLengths = !Form1.bOpenfile;
 		}
 
 		private void ClickNext(object sender, System.EventArgs e)
