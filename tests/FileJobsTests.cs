@@ -149,6 +149,12 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.Equal(new[] { "23", sectionText }, new[] { form.kabelBer1.ModCableLength.Text, section.Text });
             form.kabelBer1.activateKabelber2();
             Assert.Equal("37", form.kabelBer2.ModCableLength.Text);
+
+            // A later calculation starts the cable values afresh again.
+            ad.modCalc1.ClickCalc(null, EventArgs.Empty);
+            WaitForStatus(2);
+            ad.ClickModCalcNext();
+            Assert.Equal("1", form.kabelBer1.ModCableLength.Text);
         }
 
         [Fact]

@@ -16,6 +16,9 @@ namespace KonfiguratorOberflaeche
 	{
 		public ModCalc mcBrother;
 		private AnlageDim adMain;
+		// Set while ChangeModule refills the inverters, so the sizing runs once, at its end
+		// (a second run would use up AnlageDim's one-time reselection of a stored cell).
+		private bool bFillInverters;
 
 		private System.Windows.Forms.GroupBox groupBoxLocation;
 		private System.Windows.Forms.Label lblLand;
@@ -728,8 +731,10 @@ namespace KonfiguratorOberflaeche
 				AnlageDim.statfLeerVtgSTC = module.Degr;
 				// Modules with a raised open-circuit voltage before stabilisation (thin film).
 				AnlageDim.bIsDuenschichtmodul = module.Degr != 0;
+				bFillInverters = true;
 				adMain.FillInverterCombo();
 				mcBrother.FilterInverter();
+				bFillInverters = false;
 				if (module.Degr != 0)
 				{
 					Form1.bSTCquestionOK = false;
@@ -741,7 +746,7 @@ namespace KonfiguratorOberflaeche
 
 		private void ChangeInverter(object sender, System.EventArgs e)
 		{
-			if (adMain != null)
+			if (adMain != null && !bFillInverters)
 			{
 				UpdateSingleInverter();
 			}
