@@ -10,10 +10,12 @@ namespace KonfiguratorOberflaeche.Tests
 {
     public class LayoutTests
     {
-        // ApplyResources leaves a control whose "<name>.Location" is missing at 0,0 (a column
-        // header needs its Width), so each name these classes lay out from their .resx needs one.
+        // ApplyResources leaves a control whose "<name>.Location" is missing at 0,0, so each name
+        // these classes lay out from their .resx needs one (column headers and print preview
+        // dialogs have no place on the form).
         static readonly string[] classes = { "Form1", "AnlageDim", "ModCalc", "SingleInverterMatrixControl",
-            "CalcBar", "Disclaimer", "Summary", "SummaryPanel" };
+            "CalcBar", "Disclaimer", "Summary", "SummaryPanel",
+            "KabelBer", "ModOverview", "UebersichtsDruck", "InverterInfo", "AddChModule", "LocationDB" };
 
         [Fact]
         public void EveryControlLaidOutFromAResxHasItsPlace()
@@ -33,7 +35,7 @@ namespace KonfiguratorOberflaeche.Tests
                     .GetResourceSet(CultureInfo.InvariantCulture, true, false);
                 missing.AddRange(Regex.Matches(text, @"ApplyResources\(this\.(\w+),").Cast<Match>()
                     .Select(a => a.Groups[1].Value)
-                    .Where(n => set.GetObject(n + ".Location") == null && set.GetObject(n + ".Width") == null)
+                    .Where(n => set.GetObject(n + ".Location") == null && !Regex.IsMatch(n, "^(columnHeader|printPreviewDialog)"))
                     .Select(n => m.Groups[1].Value + "." + n));
             }
             Assert.Empty(missing);
