@@ -4545,11 +4545,6 @@ namespace KonfiguratorOberflaeche
 		/// </summary>
 		private void ValCheckText(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Mono validates every page when the form closes, also unused ones without an option.
-            if (cmbConnOptions.SelectedItem == null)
-            {
-                return;
-            }
             if (StaticMethods.CheckUDBUIntVals(sender, e))
             {
                 this.UpdateCalc();
