@@ -10,91 +10,23 @@ namespace KonfiguratorOberflaeche.Tests
 {
     /// <summary>
     /// Module calculation (cancel, search, raised open-circuit voltage), cable pages, summary and
-    /// the F6/F7 hotkeys as Form1 joins them, on the shipped data; a timer answers the dialogs and
-    /// keeps the last message box text.
+    /// the F6/F7 hotkeys as Form1 joins them, on the shipped data.
     /// </summary>
-    public class CalcCableTests : IDisposable
+    public class CalcCableTests : ProgramFixture
     {
-        private readonly Timer dialogs = new Timer { Interval = 100 };
-        private readonly Form1 form;
         private readonly AnlageDim ad;
         private readonly ModCalc mc;
-        private string message;
 
         public CalcCableTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "calccable-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("ALLUSERSPROFILE", dir);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-            dialogs.Tick += AnswerDialogs;
-            dialogs.Start();
-            form = new Form1();
-            form.Show();
-            Application.DoEvents();
-            ad = form.Controls.OfType<AnlageDim>().Single();
+            Start();
+            ad = Ad;
             mc = ad.modCalc1;
-        }
-
-        public void Dispose()
-        {
-            dialogs.Stop();
-            form.Dispose();
-        }
-
-        private void AnswerDialogs(object sender, EventArgs e)
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                if (f is Disclaimer)
-                {
-                    ((Disclaimer)f).SetCheckBoxes(true, true);
-                    f.DialogResult = DialogResult.OK;
-                }
-                else if (f.GetType().Name == "MessageBoxForm")
-                {
-                    message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    Button no = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "No");
-                    if (no != null)
-                    {
-                        no.PerformClick();
-                    }
-                    else
-                    {
-                        f.Close();
-                    }
-                }
-            }
         }
 
         private static T Part<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        private static void Raise(Control control, string onEvent, EventArgs e = null)
-        {
-            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e ?? EventArgs.Empty });
-        }
-
-        private static string S(string key)
-        {
-            return StaticMethods.rm.GetString(key, StaticMethods.culture);
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(120);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-            }
-        }
-
-        private bool InFront(Control view)
-        {
-            Control[] views = { ad, form.kabelBer1, form.kabelBer2, form.kabelBer3, form.summary1 };
-            return views.OrderBy(v => form.Controls.GetChildIndex(v)).First() == view;
         }
 
         /// <summary>Module calculation mode with the given inverters ticked (all without names).</summary>
@@ -140,7 +72,7 @@ namespace KonfiguratorOberflaeche.Tests
 
             mc.SearchComb.PerformClick();
             WaitFor(() => mc.UseSearch.Visible);
-            Assert.Equal(string.Format(S("LabelCombDetected"), 100), mc.actTryMod.Text);
+            Assert.Equal(string.Format(Key("LabelCombDetected"), 100), mc.actTryMod.Text);
 
             mc.UseSearch.PerformClick();
             WaitFor(() => ad.uiStatus == 2);
@@ -223,12 +155,12 @@ namespace KonfiguratorOberflaeche.Tests
             Raise(lNext, "OnClick");
             Raise(lNext, "OnClick");
             Assert.True(Part<SummaryPanel>(sum, "summaryPanel3").Visible && !Part<SummaryPanel>(sum, "summaryPanel1").Visible);
-            Assert.Equal(S("LabelClose"), lNext.Text);
+            Assert.Equal(Key("LabelClose"), lNext.Text);
             for (int i = 0; i < 3; i++)
             {
                 Raise(Part<Label>(sum, "labelBack"), "OnClick");
             }
-            Assert.Equal(S("ButtonWeiter"), lNext.Text);
+            Assert.Equal(Key("ButtonWeiter"), lNext.Text);
             Assert.True(InFront(form.kabelBer3));
             Raise(Part<Label>(form.kabelBer3, "labelClickBack"), "OnClick");
             Assert.Equal("127", form.kabelBer2.ModCableLength.Text);
@@ -243,7 +175,7 @@ namespace KonfiguratorOberflaeche.Tests
             ad.singelInvPanel1.singleInverterMatrixControl1.Controls.OfType<MyButton>().First(b => b.Visible).PerformClick();
             form.SetActView(4);
             Assert.True(InFront(sum) && Part<SummaryPanel>(sum, "summaryPanel1").Visible);
-            Assert.Equal(S("LabelClose"), lNext.Text);
+            Assert.Equal(Key("LabelClose"), lNext.Text);
         }
 
         [Fact]
@@ -259,7 +191,7 @@ namespace KonfiguratorOberflaeche.Tests
             };
             Assert.True(press(Keys.F6));
             Assert.True(Form1.bShowBestconfig);
-            Assert.Equal(S("Msgdkgruen"), message);
+            Assert.Equal(Key("Msgdkgruen"), messages.Last());
             Assert.False(press(Keys.F7));
             Assert.False(Form1.bShowBestconfig);
         }
@@ -269,10 +201,10 @@ namespace KonfiguratorOberflaeche.Tests
         {
             ModCalcWith(1, "0");
             Calc();
-            Assert.Equal(S("ErrorBiggerZero"), message);
+            Assert.Equal(Key("ErrorBiggerZero"), messages.Last());
             ModCalcWith(1, "30", "none");
             Calc();
-            Assert.Equal(S("ErrorNoInvSel"), message);
+            Assert.Equal(Key("ErrorNoInvSel"), messages.Last());
             Assert.True(ad.Enabled && !mc.InvGroup1.Visible);
             Assert.Equal(0u, ad.uiStatus);
         }

@@ -9,85 +9,22 @@ using Xunit;
 namespace KonfiguratorOberflaeche.Tests
 {
     /// <summary>
-    /// The File and Database jobs as Form1 joins them: each test starts the program on a fresh
-    /// data folder; a timer answers its dialogs as a user would (the disclaimer, the save question
-    /// with <see cref="answer"/>, file dialogs with <see cref="fileToChoose"/>, the rest through
-    /// <see cref="onDialog"/>) and records the message texts.
+    /// The File and Database jobs as Form1 joins them; dialogs other than message boxes and file
+    /// dialogs go to <see cref="onDialog"/>.
     /// </summary>
-    public class FileJobsTests : IDisposable
+    public class FileJobsTests : ProgramFixture
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "filejobs-" + Guid.NewGuid().ToString("N"));
-        readonly Timer dialogs = new Timer { Interval = 100 };
-        readonly List<Form> handled = new List<Form>();
-        readonly List<string> messages = new List<string>();
-        Form1 form;
-        string fileToChoose;
-        string answer = "No";
         Action<Form> onDialog;
 
-        public FileJobsTests()
+        protected override void OnDialog(Form f)
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("ALLUSERSPROFILE", dir);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-            dialogs.Tick += Answer;
-            dialogs.Start();
-        }
-
-        public void Dispose()
-        {
-            dialogs.Stop();
-            form.Dispose();
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !handled.Contains(f)).ToArray())
-            {
-                handled.Add(f);
-                if (f is Disclaimer)
-                {
-                    ((Disclaimer)f).SetCheckBoxes(true, true);
-                    f.DialogResult = DialogResult.OK;
-                }
-                else if (f.GetType().Name == "MessageBoxForm")
-                {
-                    messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == answer);
-                    if (b != null) b.PerformClick(); else f.Close();
-                }
-                else if (f.GetType().Name == "DialogForm")
-                {
-                    // Mono's file dialog: type the name and accept.
-                    All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileToChoose;
-                    ((Button)f.AcceptButton).PerformClick();
-                }
-                else if (onDialog != null && f != form)
-                {
-                    onDialog(f);
-                }
-            }
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            if (onDialog != null) onDialog(f);
         }
 
         static void Click(Form f, string button)
         {
             ((Button)f.Controls.Find(button, true)[0]).PerformClick();
         }
-
-        void Start()
-        {
-            handled.Clear();
-            form = new Form1();
-            form.Show();
-            Application.DoEvents();
-        }
-
-        AnlageDim Ad { get { return form.Controls.OfType<AnlageDim>().Single(); } }
 
         string DataDir { get { return (string)typeof(Form1).GetField("strExePath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); } }
 
@@ -98,17 +35,8 @@ namespace KonfiguratorOberflaeche.Tests
 
         void WaitForStatus(uint status)
         {
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (Ad.uiStatus != status && DateTime.Now < end)
-            {
-                Application.DoEvents();
-            }
+            WaitFor(() => Ad.uiStatus == status, 60);
             Assert.Equal(status, Ad.uiStatus);
-        }
-
-        static string Key(string key)
-        {
-            return StaticMethods.rm.GetString(key, StaticMethods.culture);
         }
 
         [Fact]

@@ -12,99 +12,47 @@ using Xunit;
 namespace KonfiguratorOberflaeche.Tests
 {
     /// <summary>
-    /// The main window's parts as Form1 joins them, on the shipped data. Each test starts the
-    /// program on a fresh data folder; a timer answers the modal dialogs (disclaimer, message
-    /// boxes, file dialogs) the way a user would.
+    /// The main window's parts as Form1 joins them, on the shipped data; message boxes are closed.
     /// </summary>
-    public partial class UiTests : IDisposable
+    public partial class UiTests : ProgramFixture
     {
-        private readonly Timer dialogs = new Timer { Interval = 100 };
-        private readonly Form1 form;
         private readonly AnlageDim ad;
         private readonly Overview overview;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "uitests-" + Guid.NewGuid().ToString("N"));
-        private string fileToChoose;
         private bool printDialogShown;
         private string inverterInfoShown;
         private string addedModuleTL;
 
         public UiTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("ALLUSERSPROFILE", dir);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-            dialogs.Tick += AnswerDialogs;
-            dialogs.Start();
-            form = new Form1();
-            form.Show();
-            Application.DoEvents();
-            ad = form.Controls.OfType<AnlageDim>().Single();
+            answer = null;
+            Start();
+            ad = Ad;
             overview = form.Controls.OfType<Overview>().Single();
         }
 
-        public void Dispose()
+        protected override void OnDialog(Form f)
         {
-            dialogs.Stop();
-            form.Dispose();
-        }
-
-        private void AnswerDialogs(object sender, EventArgs e)
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            if (f is InverterInfo)
             {
-                if (f is Disclaimer)
-                {
-                    ((Disclaimer)f).SetCheckBoxes(true, true);
-                    f.DialogResult = DialogResult.OK;
-                }
-                else if (f is InverterInfo)
-                {
-                    inverterInfoShown = f.Controls.Find("labelInvName", true)[0].Text;
-                    f.Close();
-                }
-                else if (f.GetType().Name == "DialogForm" && fileToChoose != null)
-                {
-                    // Mono's file dialog: type the name and accept.
-                    AllControls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileToChoose;
-                    ((Button)f.AcceptButton).PerformClick();
-                }
-                else if (f.GetType().Name == "DialogForm")
-                {
-                    // The print dialog; there is no printer here, so it is cancelled.
-                    printDialogShown = true;
-                    f.Close();
-                }
-                else if (f is AddChModule)
-                {
-                    addedModuleTL = ((AddChModule)f).cobx_TLcompatible.Text;
-                    ((AddChModule)f).buttonOK_Click(null, EventArgs.Empty);
-                }
-                else if (f.GetType().Name == "MessageBoxForm")
-                {
-                    f.Close();
-                }
+                inverterInfoShown = f.Controls.Find("labelInvName", true)[0].Text;
+                f.Close();
             }
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-        }
-
-        private static void Raise(Control control, string onEvent)
-        {
-            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            else if (f.GetType().Name == "DialogForm")
+            {
+                // The print dialog; there is no printer here, so it is cancelled.
+                printDialogShown = true;
+                f.Close();
+            }
+            else if (f is AddChModule)
+            {
+                addedModuleTL = ((AddChModule)f).cobx_TLcompatible.Text;
+                ((AddChModule)f).buttonOK_Click(null, EventArgs.Empty);
+            }
         }
 
         private Control OverviewPart(string name)
         {
             return overview.Controls.Find(name, false).Single();
-        }
-
-        private bool InFront(Control view)
-        {
-            Control[] views = { ad, form.kabelBer1, form.kabelBer2, form.kabelBer3, form.summary1 };
-            return views.OrderBy(v => form.Controls.GetChildIndex(v)).First() == view;
         }
 
         private void PickMatrixCell()
@@ -142,11 +90,7 @@ namespace KonfiguratorOberflaeche.Tests
             }
             ad.modCalc1.NumModules.Text = modules;
             ad.modCalc1.ClickCalc(null, EventArgs.Empty);
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (ad.uiStatus != 2 && DateTime.Now < end)
-            {
-                Application.DoEvents();
-            }
+            WaitFor(() => ad.uiStatus == 2, 60);
         }
 
         [Fact]
@@ -205,11 +149,7 @@ namespace KonfiguratorOberflaeche.Tests
         {
             PrintPanel printPanel = form.Controls.OfType<PrintPanel>().Single();
             printPanel.printTimer.Enabled = true;
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!printDialogShown && DateTime.Now < end)
-            {
-                Application.DoEvents();
-            }
+            WaitFor(() => printDialogShown, 10);
 
             Assert.True(printDialogShown);
             Assert.False(printPanel.printTimer.Enabled);
@@ -269,7 +209,7 @@ namespace KonfiguratorOberflaeche.Tests
 
             form.OpenFavdataFile();
 
-            Assert.Equal(StaticMethods.rm.GetString("JA", StaticMethods.culture), addedModuleTL);
+            Assert.Equal(Key("JA"), addedModuleTL);
             Assert.True(AnlageDim.dsConfigurator.Modul.Cast<KonfiguratorPC.ModulRow>().Single(m => m.ModulId.Contains("A-60M 999")).TL_compatible);
         }
     }
