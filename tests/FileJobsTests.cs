@@ -33,6 +33,22 @@ namespace KonfiguratorOberflaeche.Tests
             typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Starts the program with file as its command-line argument.</summary>
+        void StartWith(string file)
+        {
+            FieldInfo arg = typeof(Form1).GetField("bArgUsed", BindingFlags.NonPublic | BindingFlags.Static);
+            typeof(Form1).GetField("sFile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, file);
+            arg.SetValue(null, true);
+            try
+            {
+                Start();
+            }
+            finally
+            {
+                arg.SetValue(null, false);
+            }
+        }
+
         void WaitForStatus(uint status)
         {
             WaitFor(() => Ad.uiStatus == status, 60);
@@ -83,6 +99,16 @@ namespace KonfiguratorOberflaeche.Tests
             WaitForStatus(2);
             ad.ClickModCalcNext();
             Assert.Equal("1", form.kabelBer1.ModCableLength.Text);
+
+            // The same file given on the command line comes back as Open brings it back.
+            form.Dispose();
+            StartWith(fileToChoose);
+            ad = Ad;
+            WaitForStatus(2);
+            Assert.Equal(inverters, ad.strPublicInvNames.Take(2));
+            ad.ClickModCalcNext();
+            Assert.True(InFront(form.kabelBer1));
+            Assert.Equal("23", form.kabelBer1.ModCableLength.Text);
         }
 
         [Fact]
@@ -93,6 +119,8 @@ namespace KonfiguratorOberflaeche.Tests
             MyControls.MyButton[] cells = ad.singelInvPanel1.singleInverterMatrixControl1.Controls.OfType<MyControls.MyButton>().Where(b => b.Visible).ToArray();
             cells[1].PerformClick();
             uint[] chosen = { ad.uiPublicModules[0], ad.uiPublicStrings[0] };
+            Raise(ad.singelInvPanel1.lNext, "OnClick");
+            form.kabelBer1.ModCableLength.Text = "17";
             fileToChoose = Path.Combine(dir, "single.fkcfg");
             Menu("SaveButton_Click");
 
@@ -102,6 +130,15 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.Equal(1u, ad.uiStatus);
             Assert.False(ad.bCalcWorkerThread);
             Assert.Equal(chosen, new[] { ad.uiPublicModules[0], ad.uiPublicStrings[0] });
+            Assert.Equal("17", form.kabelBer1.ModCableLength.Text);
+
+            // The same file given on the command line comes back as Open brings it back.
+            form.Dispose();
+            StartWith(fileToChoose);
+            ad = Ad;
+            Assert.Equal(1u, ad.uiStatus);
+            Assert.Equal(chosen, new[] { ad.uiPublicModules[0], ad.uiPublicStrings[0] });
+            Assert.Equal("17", form.kabelBer1.ModCableLength.Text);
         }
 
         [Fact]
@@ -139,6 +176,44 @@ namespace KonfiguratorOberflaeche.Tests
             int column = table.Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == "IV 8k");
             Assert.Contains(table.Items.Cast<ListViewItem>(), row => row.Text == "30" && row.SubItems[column].Text == "3 x 10  105%");
             sheet.Dispose();
+        }
+
+        [Fact]
+        public void OverviewSheetPrintsTheFamilyChosenInItsDialog()
+        {
+            Start();
+            int k = 0;
+            List<string> offered = null;
+            string[] tlLayout = null;
+            onDialog = f =>
+            {
+                if (f is UebersichtsDruck)
+                {
+                    ComboBox families = f.Controls.OfType<ComboBox>().Single();
+                    offered = families.Items.Cast<string>().ToList();
+                    families.SelectedIndex = k;
+                    Click(f, "bttPrint");
+                }
+                else f.Close(); // the printer dialog
+            };
+            // A-60M 280 is TL-compatible, B 240 Mono is not; the print groups follow the TL-compatible list.
+            foreach (string module in new[] { "A-60M 280", "B 240 Mono" })
+            {
+                Ad.singelInvPanel1.ManufacturerCombo.Text = "Hersteller " + module[0];
+                Ad.singelInvPanel1.ModuleNameCombo.Text = module;
+                var sheet = new ModOverview(Ad);
+                sheet.Show();
+                for (k = 0; offered == null || k < offered.Count; k++)
+                {
+                    typeof(ModOverview).GetMethod("bttUebersichtDrucken_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sheet, new object[] { null, EventArgs.Empty });
+                    tlLayout = tlLayout ?? offered.ToArray();
+                    int group = (int)typeof(ModOverview).GetField("iDruckTabellenGruppe", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sheet);
+                    Assert.Equal(tlLayout[group], offered[k]);
+                }
+                sheet.Dispose();
+                offered = null;
+            }
+            Assert.Equal(tlLayout.Length - 2, k);
         }
 
         [Fact]
@@ -202,17 +277,7 @@ namespace KonfiguratorOberflaeche.Tests
             cfg.WRDim[0].Module = "Unbekannt";
             string file = Path.Combine(dir, "bad.fkcfg");
             cfg.WriteXml(file);
-            FieldInfo arg = typeof(Form1).GetField("bArgUsed", BindingFlags.NonPublic | BindingFlags.Static);
-            typeof(Form1).GetField("sFile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, file);
-            arg.SetValue(null, true);
-            try
-            {
-                Start();
-            }
-            finally
-            {
-                arg.SetValue(null, false);
-            }
+            StartWith(file);
             Assert.Equal(Key("ErrorLoadFile"), messages.Last());
             Assert.Equal("A-60M 280", Ad.singelInvPanel1.ModuleNameCombo.Text);
 

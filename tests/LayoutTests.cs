@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Xunit;
 
 namespace KonfiguratorOberflaeche.Tests
@@ -39,6 +40,23 @@ namespace KonfiguratorOberflaeche.Tests
                     .Select(n => m.Groups[1].Value + "." + n));
             }
             Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void TheSummaryInverterNameAndTheSearchResultShowWhole()
+        {
+            Label name = (Label)new SummaryPanel().Controls.Find("labelIG", true).Single();
+            foreach (WRParam.WRdsRow wr in DataTests.Load<WRParam>("param.xml").WRds)
+            {
+                string text = wr.WRName + " (" + wr.strNomPower + ")"; // as the inverter combo names it
+                Assert.True(TextRenderer.MeasureText(text, name.Font).Width <= name.Width, text);
+            }
+            Label found = new ModCalc().actTryMod;
+            foreach (string lang in new[] { "de", "en", "fr", "it", "es", "nl", "cs", "ko" })
+            {
+                string text = string.Format(StaticMethods.rm.GetString("LabelCombDetected", new CultureInfo(lang)), 22);
+                Assert.True(TextRenderer.MeasureText(text, found.Font, found.Size, TextFormatFlags.WordBreak).Height <= found.Height, text);
+            }
         }
     }
 }

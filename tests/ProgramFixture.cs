@@ -9,7 +9,7 @@ namespace KonfiguratorOberflaeche.Tests
 {
     /// <summary>
     /// Starts the program (<see cref="Start"/>) on a fresh data folder, as Form1 joins its parts.
-    /// A timer answers each dialog once, as a user would: the disclaimer is accepted, message
+    /// A timer answers each showing of a dialog once, as a user would: the disclaimer is accepted, message
     /// boxes are recorded in <see cref="messages"/> and answered with the button named
     /// <see cref="answer"/> (else closed), Mono's file dialog takes <see cref="fileToChoose"/>,
     /// any other dialog goes to <see cref="OnDialog"/>.
@@ -65,6 +65,7 @@ namespace KonfiguratorOberflaeche.Tests
 
         protected void AnswerDialogs(object sender, EventArgs e)
         {
+            handled.RemoveAll(f => !f.Visible); // a dialog shown again is answered again
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !handled.Contains(f)).ToArray())
             {
                 handled.Add(f);

@@ -106,6 +106,42 @@ namespace KonfiguratorOberflaeche.Tests
         }
 
         [Fact]
+        public void BothPagesNameAndSizeTheSameModule()
+        {
+            SingelInvPanel panel = ad.singelInvPanel1;
+            ModCalc calc = ad.modCalc1;
+            for (int m = 0; m < panel.ManufacturerCombo.Items.Count; m++)
+            {
+                panel.ManufacturerCombo.SelectedIndex = m;
+                for (int i = 0; i < calc.ModuleNameCombo2.Items.Count; i++)
+                {
+                    calc.ModuleNameCombo2.SelectedIndex = i;
+                    Assert.Equal(calc.ModuleNameCombo2.Text, panel.ModuleNameCombo.Text);
+                    panel.ModuleNameCombo.SelectedIndex = i;
+                    Assert.Equal(panel.ModuleNameCombo.Text, calc.ModuleNameCombo2.Text);
+                }
+            }
+
+            // Chosen on the calculation page, where "C-aSi 110" comes first.
+            panel.ManufacturerCombo.Text = "Hersteller C";
+            calc.ModuleNameCombo2.Text = "C-aSi 110";
+            calc.bttErhLeerlaufVltg.PerformClick();
+            Calculate("30", item => true);
+            KonfiguratorPC.ModulRow module = AnlageDim.dsConfigurator.Modul.FindByHerstellerIdModulId("Hersteller C", "C-aSi 110");
+            double power = new[] { calc.PVPower1, calc.PVPower2, calc.PVPower3 }.Where(l => l.Parent.Visible).Sum(l => double.Parse(l.Text.Replace(" W", "")));
+            Assert.InRange(power, 30 * module.Voltage_at_MPP * module.Current_at_MPP - 3, 30 * module.Voltage_at_MPP * module.Current_at_MPP + 3);
+        }
+
+        [Fact]
+        public void FirstStartNamesNoGuidelineAndHidesTheCosPhiBox()
+        {
+            form.OnModCalc();
+            Assert.Equal(Key("GuidelineNone"), ad.singelInvPanel1.Controls.Find("lblGuidelineName", true).Single().Text);
+            Assert.Equal(Key("GuidelineNone"), ad.modCalc1.Controls.Find("lblGuidelineName", true).Single().Text);
+            Assert.False(ad.modCalc1.cosPhi.Visible);
+        }
+
+        [Fact]
         public void ModuleCalculationUnderCosPhiBelowOneRanksByFiniteRatios()
         {
             ad.ActiveGuideline = new BdewGuideline(false, 0.9f);

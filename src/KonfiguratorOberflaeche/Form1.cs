@@ -275,7 +275,7 @@ namespace KonfiguratorOberflaeche
 					{
                         try
                         {
-                            MyLoad(sFile, false);	// Restore Last state
+                            OpenFile(sFile);	// Restore Last state
                         }
                        catch 
                         {
@@ -1889,7 +1889,6 @@ namespace KonfiguratorOberflaeche
         private void InternalLoadButtonClick()
         {
             OpenFileDialog myFLD = new OpenFileDialog();
-            bOpenfile = true;//Diese variable ist für den speicher der Tabellendaten (siehe Dialog KabelBer) zuständig (keine Controls erstellen, wir brauchen sie nicht)
             myFLD.Filter = "TORVAVEL cfg-Files (*.fkcfg)|*.fkcfg";
             myFLD.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
@@ -1897,9 +1896,7 @@ namespace KonfiguratorOberflaeche
             {
                 try
                 {
-                    MyLoad(myFLD.FileName, false);
-                    // A single-inverter file keeps its chosen cell; only the others run the module calculation.
-                    if (anlageDim1.uiStatus != 1) anlageDim1.modCalc1.ClickCalc(this, null);
+                    OpenFile(myFLD.FileName);
                 }
                 catch
                 {
@@ -1908,8 +1905,25 @@ namespace KonfiguratorOberflaeche
                 bChangedDokument = false;/*Wenn wir einmal aktiv neu bestimmen, 
 			                           * wird der CHANGED Status die nächsten male wieder gesetzt */
             }
-            // A running recalculation clears it when done (AnlageDim.OnWorkerThreadTimer).
-            bOpenfile = anlageDim1.bCalcWorkerThread;
+        }
+
+        /// <summary>
+        /// Loads a fkcfg file as Open does, also for the file given on the command line
+        /// </summary>
+        private void OpenFile(string strFileName)
+        {
+            bOpenfile = true;//Diese variable ist für den speicher der Tabellendaten (siehe Dialog KabelBer) zuständig (keine Controls erstellen, wir brauchen sie nicht)
+            try
+            {
+                MyLoad(strFileName, false);
+                // A single-inverter file keeps its chosen cell; only the others run the module calculation.
+                if (anlageDim1.uiStatus != 1) anlageDim1.modCalc1.ClickCalc(this, null);
+            }
+            finally
+            {
+                // A running recalculation clears it when done (AnlageDim.OnWorkerThreadTimer).
+                bOpenfile = anlageDim1.bCalcWorkerThread;
+            }
         }
 		// Closing validates the active control only, as under .NET; Mono's WM_CLOSE would also
 		// validate the hidden, never filled cable pages and stop there.

@@ -336,6 +336,7 @@ namespace KonfiguratorOberflaeche
 			this.ModuleNameCombo.Location = new System.Drawing.Point(144, 52);
 			this.ModuleNameCombo.Name = "ModuleNameCombo";
 			this.ModuleNameCombo.Size = new System.Drawing.Size(190, 21);
+			this.ModuleNameCombo.Sorted = true;
 			this.ModuleNameCombo.TabIndex = 3;
 			this.ModuleNameCombo.SelectedIndexChanged += new System.EventHandler(this.ChangeModule);
 			// 
@@ -353,6 +354,7 @@ namespace KonfiguratorOberflaeche
 			this.cmbModFav.Location = new System.Drawing.Point(144, 80);
 			this.cmbModFav.Name = "cmbModFav";
 			this.cmbModFav.Size = new System.Drawing.Size(190, 21);
+			this.cmbModFav.Sorted = true;
 			this.cmbModFav.TabIndex = 5;
 			this.cmbModFav.SelectedIndexChanged += new System.EventHandler(this.cmbModFav_SelectedIndexChanged);
 			// 

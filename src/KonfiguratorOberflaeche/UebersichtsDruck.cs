@@ -216,10 +216,10 @@ namespace KonfiguratorOberflaeche
 						strWRfam = string.Format( "Torvavel IG {0}", StaticMethods.rm.GetString("Zentralwechselrichter", StaticMethods.culture ));
 						alWRs.Add( strWRfam );					
 					}
-					else if( strWR.Equals( "Torvavel IG TL" ) )
+					else if( strWR.Equals( "Torvavel IG TL" ) || strWR.Equals( "Torvavel Serie R" ) )
 					{
-						// The TL entry is listed only for TL-compatible systems. The fixed indices
-						// in SetPrintableRb and in the handler therefore follow two different
+						// The TL and RL entries are listed only for TL-compatible systems. The fixed
+						// indices in SetPrintableRb and in the handler therefore follow two different
 						// layouts, depending on bIsTLcompatible.
 						if( AnlageDim.bIsTLcompatible ) alWRs.Add( strWR );
 					}
@@ -413,8 +413,8 @@ namespace KonfiguratorOberflaeche
 			bSymochecked = false;
 
 			// Index meaning must stay in step with the list built in the constructor and with
-			// SetPrintableRb. Indices 4 and 5 mean RL and TL with TL compatibility, and CL and
-			// Agilo without it.
+			// SetPrintableRb. Indices 4 to 7 mean RL, TL, CL and Agilo with TL compatibility, and
+			// CL, Agilo, Galvo and Symo without it.
 			switch( cmbSelWrFamily.SelectedIndex )
 			{
 				case 0: 
@@ -450,10 +450,24 @@ namespace KonfiguratorOberflaeche
 					}	
 					break;
 				case 6:
-					bIgCLchecked = true;
+					if( AnlageDim.bIsTLcompatible )
+					{
+						bIgCLchecked = true;
+					}
+					else
+					{
+						bGalvochecked = true;
+					}
 					break;
 				case 7:
-					bIgAgilochecked = true;
+					if( AnlageDim.bIsTLcompatible )
+					{
+						bIgAgilochecked = true;
+					}
+					else
+					{
+						bSymochecked = true;
+					}
 					break;
 				case 8:
 					bGalvochecked = true;
