@@ -120,6 +120,8 @@ namespace KonfiguratorOberflaeche.Tests
             cells[1].PerformClick();
             uint[] chosen = { ad.uiPublicModules[0], ad.uiPublicStrings[0] };
             Raise(ad.singelInvPanel1.lNext, "OnClick");
+            ComboBox options = (ComboBox)form.kabelBer1.Controls.Find("cmbConnOptions", true)[0];
+            options.SelectedItem = Key("AnschlussGAK");
             form.kabelBer1.ModCableLength.Text = "17";
             fileToChoose = Path.Combine(dir, "single.fkcfg");
             Menu("SaveButton_Click");
@@ -131,6 +133,11 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.False(ad.bCalcWorkerThread);
             Assert.Equal(chosen, new[] { ad.uiPublicModules[0], ad.uiPublicStrings[0] });
             Assert.Equal("17", form.kabelBer1.ModCableLength.Text);
+            Assert.Equal(Key("AnschlussGAK"), options.SelectedItem);
+            // The summary names the box in its count and cable rows.
+            Raise((Label)form.kabelBer1.Controls.Find("labelClickNext", true)[0], "OnClick");
+            Assert.Equal(new[] { "Anzahl Generatoranschlusskasten (GAK)", "bis Generatoranschlusskasten (GAK)" },
+                new[] { "labelGak1", "labelToGak" }.Select(l => form.summary1.Controls.Find("summaryPanel1", true)[0].Controls.Find(l, true)[0].Text));
 
             // The same file given on the command line comes back as Open brings it back.
             form.Dispose();

@@ -43,7 +43,7 @@ namespace KonfiguratorOberflaeche.Tests
         }
 
         [Fact]
-        public void TheSummaryInverterNameAndTheSearchResultShowWhole()
+        public void TheSummaryRowsAndTheSearchResultShowWhole()
         {
             Label name = (Label)new SummaryPanel().Controls.Find("labelIG", true).Single();
             foreach (WRParam.WRdsRow wr in DataTests.Load<WRParam>("param.xml").WRds)
@@ -52,10 +52,20 @@ namespace KonfiguratorOberflaeche.Tests
                 Assert.True(TextRenderer.MeasureText(text, name.Font).Width <= name.Width, text);
             }
             Label found = new ModCalc().actTryMod;
+            SummaryPanel summary = new SummaryPanel();
             foreach (string lang in new[] { "de", "en", "fr", "it", "es", "nl", "cs", "ko" })
             {
-                string text = string.Format(StaticMethods.rm.GetString("LabelCombDetected", new CultureInfo(lang)), 22);
+                CultureInfo culture = new CultureInfo(lang);
+                string text = string.Format(StaticMethods.rm.GetString("LabelCombDetected", culture), 22);
                 Assert.True(TextRenderer.MeasureText(text, found.Font, found.Size, TextFormatFlags.WordBreak).Height <= found.Height, text);
+                // The count and cable rows of a sub-plant with a generator junction box (SetData).
+                foreach (string[] row in new[] { new[] { "LabelNum", "labelGak1", "NumGak" }, new[] { "LabelTo", "labelToGak", "GakSec" } })
+                {
+                    Label label = (Label)summary.Controls.Find(row[1], true).Single();
+                    text = string.Format(StaticMethods.rm.GetString(row[0], culture), StaticMethods.rm.GetString("AnschlussGAK", culture));
+                    Assert.True(TextRenderer.MeasureText(text, label.Font).Width <= label.Width, text);
+                    Assert.True(label.Right <= summary.Controls.Find(row[2], true).Single().Left, row[2]);
+                }
             }
         }
     }

@@ -125,6 +125,9 @@ namespace KonfiguratorOberflaeche.Tests
             // Chosen on the calculation page, where "C-aSi 110" comes first.
             panel.ManufacturerCombo.Text = "Hersteller C";
             calc.ModuleNameCombo2.Text = "C-aSi 110";
+            // Shown for a module that is not TL-compatible, so it names the property and does not assert it.
+            Assert.True(calc.lblGroundNeed.Visible);
+            Assert.Equal("TL-Kompatibilität!", calc.lblGroundNeed.Text);
             calc.bttErhLeerlaufVltg.PerformClick();
             Calculate("30", item => true);
             KonfiguratorPC.ModulRow module = AnlageDim.dsConfigurator.Modul.FindByHerstellerIdModulId("Hersteller C", "C-aSi 110");
