@@ -45,14 +45,14 @@ namespace KonfiguratorOberflaeche.Tests
         [Fact]
         public void TheSummaryRowsAndTheSearchResultShowWhole()
         {
-            Label name = (Label)new SummaryPanel().Controls.Find("labelIG", true).Single();
+            SummaryPanel summary = new SummaryPanel();
+            Label name = (Label)summary.Controls.Find("labelIG", true).Single();
             foreach (WRParam.WRdsRow wr in DataTests.Load<WRParam>("param.xml").WRds)
             {
                 string text = wr.WRName + " (" + wr.strNomPower + ")"; // as the inverter combo names it
                 Assert.True(TextRenderer.MeasureText(text, name.Font).Width <= name.Width, text);
             }
             Label found = new ModCalc().actTryMod;
-            SummaryPanel summary = new SummaryPanel();
             foreach (string lang in new[] { "de", "en", "fr", "it", "es", "nl", "cs", "ko" })
             {
                 CultureInfo culture = new CultureInfo(lang);
