@@ -240,6 +240,8 @@ namespace KonfiguratorOberflaeche.Tests
         public void Dispose()
         {
             form.Dispose();
+            GC.Collect(); // as ProgramFixture.Dispose does
+            GC.WaitForPendingFinalizers();
         }
 
         static void WaitFor(Func<bool> done)

@@ -37,6 +37,12 @@ namespace KonfiguratorOberflaeche.Tests
         {
             dialogs.Stop();
             form.Dispose();
+            // libgdiplus can corrupt its heap when the finalizer thread frees fonts while the UI
+            // thread draws (seen: the test host aborting in GdipDeleteFont); this test's GDI+
+            // objects are freed here, before the next test draws. test.runsettings keeps the GC
+            // from running often inside a test.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         protected void Start()
