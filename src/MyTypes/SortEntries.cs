@@ -25,8 +25,8 @@ namespace MyTypes
   {
     int System.Collections.IComparer.Compare( Object x, Object y )
     {
-      // Subtracts x from y so entries with larger ulValue come first.
-      return (int)(((SortEntry)y).ulValue - ((SortEntry)x).ulValue);
+      // Compares y with x so entries with larger ulValue come first.
+      return ((SortEntry)y).ulValue.CompareTo(((SortEntry)x).ulValue);
     }
   }
 
@@ -144,15 +144,15 @@ namespace MyTypes
 
       List<string> objList = new List<string>();
       // Each group becomes one string of inverter, modules and strings, e.g. 1, 10, 2 gives
-      // "1102"; unused groups give "000".
-      objList.Add(checkObj.uiNumInverter1.ToString() + checkObj.uiNumModules1.ToString() + checkObj.uiNumStrings1.ToString());
-      objList.Add(checkObj.uiNumInverter2.ToString() + checkObj.uiNumModules2.ToString() + checkObj.uiNumStrings2.ToString());
-      objList.Add(checkObj.uiNumInverter3.ToString() + checkObj.uiNumModules3.ToString() + checkObj.uiNumStrings3.ToString());
+      // "1/10/2"; unused groups give "0/0/0".
+      objList.Add(checkObj.uiNumInverter1.ToString() + "/" + checkObj.uiNumModules1.ToString() + "/" + checkObj.uiNumStrings1.ToString());
+      objList.Add(checkObj.uiNumInverter2.ToString() + "/" + checkObj.uiNumModules2.ToString() + "/" + checkObj.uiNumStrings2.ToString());
+      objList.Add(checkObj.uiNumInverter3.ToString() + "/" + checkObj.uiNumModules3.ToString() + "/" + checkObj.uiNumStrings3.ToString());
 
       List<string> thisList = new List<string>();
-      thisList.Add(this.uiNumInverter1.ToString() + this.uiNumModules1.ToString() + this.uiNumStrings1.ToString());
-      thisList.Add(this.uiNumInverter2.ToString() + this.uiNumModules2.ToString() + this.uiNumStrings2.ToString());
-      thisList.Add(this.uiNumInverter3.ToString() + this.uiNumModules3.ToString() + this.uiNumStrings3.ToString());
+      thisList.Add(this.uiNumInverter1.ToString() + "/" + this.uiNumModules1.ToString() + "/" + this.uiNumStrings1.ToString());
+      thisList.Add(this.uiNumInverter2.ToString() + "/" + this.uiNumModules2.ToString() + "/" + this.uiNumStrings2.ToString());
+      thisList.Add(this.uiNumInverter3.ToString() + "/" + this.uiNumModules3.ToString() + "/" + this.uiNumStrings3.ToString());
 
       return this.AllContained(objList, thisList);
     }
@@ -192,8 +192,8 @@ namespace MyTypes
   {
     int System.Collections.IComparer.Compare( Object x, Object y )
     {
-      // Subtracts x from y so larger ulValue values sort first, as in mySortEntryComparer.
-      return (int)(((SortFinalEntry)y).ulValue - ((SortFinalEntry)x).ulValue);
+      // Compares y with x so larger ulValue values sort first, as in mySortEntryComparer.
+      return ((SortFinalEntry)y).ulValue.CompareTo(((SortFinalEntry)x).ulValue);
     }
   }
 
@@ -321,14 +321,16 @@ namespace MyTypes
       //Entfernt alle Elemente, welche an toDelete stehen
       for (int i = 0; i < deletePointer; ++i)
       {
-        // Indices lowered to zero or below are skipped.
+        // Index 0 is never listed and stored indices are lowered only above a removed one, so
+        // every stored index passes this check.
         if (toDelete[i]>0)
         {
           this.RemoveEntryAt(toDelete[i]);
-          // After each removal every stored index is lowered by one to follow the shortened array.
+          // After each removal every stored index behind the removed one is lowered by one to
+          // follow the shortened array.
           for (int j = 0; j < toDelete.Length; ++j)
           {
-            toDelete[j]--;
+            if (toDelete[j] > toDelete[i]) toDelete[j]--;
           }
         }
       }

@@ -48,7 +48,7 @@ namespace MyTypes
                 // Any text from "(" onward is cut off before comparing, so a display name with a
                 // bracketed suffix still matches the bare WRName.
                 int iSubPos = strWRName.IndexOf("(");
-                if (iSubPos != -1) strWRName = strWRName.Substring(0, iSubPos - 1).Trim(); // Klammer abschneiden
+                if (iSubPos != -1) strWRName = strWRName.Substring(0, iSubPos).Trim(); // Klammer abschneiden
                 if (strWRName == param.WRds[iPos].WRName) break;
             }
 
