@@ -271,10 +271,36 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.Equal(Key("UnknownNewModFav"), messages[0]);
             Assert.Contains("Hersteller Z -- Z-72 400", Ad.singelInvPanel1.cmbModFav.Items.Cast<string>());
             var back = new KonfiguratorPC();
-            back.ReadXml(new StreamReader(DataDir + "\\data.fdata"));
+            using (var data = new StreamReader(DataDir + "\\data.fdata")) back.ReadXml(data);
             KonfiguratorPC.ModulRow row = back.Modul.FindByHerstellerIdModulId("Hersteller Z", "*Z-72 400*");
             Assert.Equal(new[] { 49.5f, -0.29f, -0.36f, 1500f }, new[] { row.OpenCircuitVoltage, row.TempKoeff, row.TempKoeffP, row.Systemspannung });
             Assert.True(row.UserDef && row.TL_compatible);
+
+            // An older export: the first module lacks TempKoeffP and TL compatibility, which the user then enters.
+            var old = new KonfiguratorPC();
+            KonfiguratorPC.HerstellerRow y = old.Hersteller.AddHerstellerRow("Hersteller Y");
+            KonfiguratorPC.ModulRow first = old.Modul.AddModulRow(y, "Y-60 250", 37.5f, 8.8f, 30.1f, 8.3f, -0.33f, 0, false, 1000, 0.05f, 0, false);
+            first.SetTempKoeffPNull();
+            first.SetTL_compatibleNull();
+            old.Modul.AddModulRow(y, "Y-72 330", 46.1f, 9.2f, 37.9f, 8.7f, -0.3f, 0, false, 1500, 0.05f, -0.37f, true);
+            fileToChoose = Path.Combine(dir, "old.mfav");
+            old.Modul.WriteXml(fileToChoose);
+            onDialog = f =>
+            {
+                var d = (AddChModule)f;
+                if (d.tbTempKoefPVal.Text == "") d.tbTempKoefPVal.Text = "-0.41";
+                d.buttonOK_Click(null, null);
+            };
+            form.OpenFavdataFile();
+
+            back = new KonfiguratorPC();
+            using (var data = new StreamReader(DataDir + "\\data.fdata")) back.ReadXml(data);
+            row = back.Modul.FindByHerstellerIdModulId("Hersteller Y", "*Y-60 250*");
+            Assert.Equal(new[] { 37.5f, -0.41f }, new[] { row.OpenCircuitVoltage, row.TempKoeffP });
+            Assert.False(row.TL_compatible);
+            row = back.Modul.FindByHerstellerIdModulId("Hersteller Y", "*Y-72 330*");
+            Assert.Equal(new[] { 46.1f, -0.37f }, new[] { row.OpenCircuitVoltage, row.TempKoeffP });
+            Assert.True(row.TL_compatible);
         }
 
         [Fact]

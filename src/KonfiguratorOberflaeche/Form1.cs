@@ -2260,40 +2260,40 @@ namespace KonfiguratorOberflaeche
                                     myAddChMod1.Modul.Text = strModulId;
                                     //HerstellerModulname lesen, brauchen wir nicht (Herst -- ModulId wird unten verwendet)
                                     textReader.Read();
-                                    //Open circuit voltage lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "OpenCircuitVoltage")
+                                    //Open circuit voltage lesen und einfügen; fehlt ein Wert (ältere Datei), endet die Suche am Ende dieses Moduls und das Feld bleibt leer
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "OpenCircuitVoltage") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.ocVoltage.Text = textReader.ReadString();
                                     //Current cirvuit current lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "ShortCircuitCurrent")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "ShortCircuitCurrent") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.scCurrent.Text = textReader.ReadString();
                                     //Voltage_at_MPP lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Voltage_x0020_at_x0020_MPP")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Voltage_x0020_at_x0020_MPP") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.MPP25.Text = textReader.ReadString();
                                     //Current_at_MPP lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Current_x0020_at_x0020_MPP")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Current_x0020_at_x0020_MPP") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.Curr25.Text = textReader.ReadString();
                                     //TempKoeff lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeff")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeff") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.TCPc.Text = textReader.ReadString();
                                     //Degr lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Degr")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Degr") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.Deg.Text = textReader.ReadString();
                                     //Systemspannung lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Systemspannung")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Systemspannung") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.tbSysvltgMax.Text = textReader.ReadString();
                                     //TempKeofp lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeffP")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeffP") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.tbTempKoefPVal.Text = textReader.ReadString();
                                     //TL_compatibel lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "TL_x0020_compatible")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "TL_x0020_compatible") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     string strTLcompati = textReader.ReadString();
                                     if (strTLcompati.Equals("true") || strTLcompati.Equals("True"))
