@@ -1340,7 +1340,8 @@ namespace KonfiguratorOberflaeche
 			try
 			{
 				FirstConnectToServer (kv, out proxy, out bUseProxy, mySettings, false);
-				return true;
+				// Invalid proxy settings (already reported) leave bUseProxy false and no versions read.
+				return bUseProxy || !mySettings.Internetsettings[0].UseProxy;
 			}
 			catch (System.Net.WebException we)
 			{
