@@ -981,7 +981,6 @@ namespace KonfiguratorOberflaeche
 		private void MySave(string strDestFileName)
 		{
 			CfgInfos dsCfgTemp;
-			StreamWriter aStream = new StreamWriter(strDestFileName);
 			uint status, mountI, diffSI, azimutI, sCfgMod, sCfgStr, numModules, numComb, c1Num, c1Mod, c1Str, c2Num, c2Mod, c2Str, c3Num, c3Mod, c3Str;
             string wrName, modM, module, country, city, c1Name, c2Name, c3Name;
             int iCfgValue1, iCfgValue2;
@@ -1019,8 +1018,10 @@ namespace KonfiguratorOberflaeche
 			{
 				dsCfgTemp.ModulFavoriten.AddModulFavoritenRow(anlageDim1.singelInvPanel1.cmbModFav.Items[i].ToString());
 			}
-			dsCfgTemp.WriteXml (aStream, System.Data.XmlWriteMode.IgnoreSchema);
-			aStream.Close ();
+			using (StreamWriter aStream = new StreamWriter(strDestFileName))
+			{
+				dsCfgTemp.WriteXml (aStream, System.Data.XmlWriteMode.IgnoreSchema);
+			}
 		}
 
 		private void MyLoad (string strSourceFileName, bool bResetStatus)
@@ -2363,6 +2364,7 @@ namespace KonfiguratorOberflaeche
                         }
                     }
                 }
+                textReader.Close();
                 if (strNewModNames.Length > 0)
                 {
                     MessageBox.Show(strNewModNames + "\n", StaticMethods.rm.GetString("NewModFavAdded", StaticMethods.culture));
