@@ -981,7 +981,6 @@ namespace KonfiguratorOberflaeche
 		private void MySave(string strDestFileName)
 		{
 			CfgInfos dsCfgTemp;
-			StreamWriter aStream = new StreamWriter(strDestFileName);
 			uint status, mountI, diffSI, azimutI, sCfgMod, sCfgStr, numModules, numComb, c1Num, c1Mod, c1Str, c2Num, c2Mod, c2Str, c3Num, c3Mod, c3Str;
             string wrName, modM, module, country, city, c1Name, c2Name, c3Name;
             int iCfgValue1, iCfgValue2;
@@ -1019,8 +1018,10 @@ namespace KonfiguratorOberflaeche
 			{
 				dsCfgTemp.ModulFavoriten.AddModulFavoritenRow(anlageDim1.singelInvPanel1.cmbModFav.Items[i].ToString());
 			}
-			dsCfgTemp.WriteXml (aStream, System.Data.XmlWriteMode.IgnoreSchema);
-			aStream.Close ();
+			using (StreamWriter aStream = new StreamWriter(strDestFileName))
+			{
+				dsCfgTemp.WriteXml (aStream, System.Data.XmlWriteMode.IgnoreSchema);
+			}
 		}
 
 		private void MyLoad (string strSourceFileName, bool bResetStatus)
@@ -1340,7 +1341,8 @@ namespace KonfiguratorOberflaeche
 			try
 			{
 				FirstConnectToServer (kv, out proxy, out bUseProxy, mySettings, false);
-				return true;
+				// Invalid proxy settings (already reported) leave bUseProxy false and no versions read.
+				return bUseProxy || !mySettings.Internetsettings[0].UseProxy;
 			}
 			catch (System.Net.WebException we)
 			{
@@ -2260,40 +2262,40 @@ namespace KonfiguratorOberflaeche
                                     myAddChMod1.Modul.Text = strModulId;
                                     //HerstellerModulname lesen, brauchen wir nicht (Herst -- ModulId wird unten verwendet)
                                     textReader.Read();
-                                    //Open circuit voltage lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "OpenCircuitVoltage")
+                                    //Open circuit voltage lesen und einfügen; fehlt ein Wert (ältere Datei), endet die Suche am Ende dieses Moduls und das Feld bleibt leer
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "OpenCircuitVoltage") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.ocVoltage.Text = textReader.ReadString();
                                     //Current cirvuit current lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "ShortCircuitCurrent")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "ShortCircuitCurrent") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.scCurrent.Text = textReader.ReadString();
                                     //Voltage_at_MPP lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Voltage_x0020_at_x0020_MPP")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Voltage_x0020_at_x0020_MPP") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.MPP25.Text = textReader.ReadString();
                                     //Current_at_MPP lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Current_x0020_at_x0020_MPP")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Current_x0020_at_x0020_MPP") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.Curr25.Text = textReader.ReadString();
                                     //TempKoeff lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeff")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeff") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.TCPc.Text = textReader.ReadString();
                                     //Degr lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Degr")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Degr") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.Deg.Text = textReader.ReadString();
                                     //Systemspannung lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "Systemspannung")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "Systemspannung") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.tbSysvltgMax.Text = textReader.ReadString();
                                     //TempKeofp lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeffP")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "TempKoeffP") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     myAddChMod1.tbTempKoefPVal.Text = textReader.ReadString();
                                     //TL_compatibel lesen und einfügen
-                                    while (textReader.NodeType != XmlNodeType.Element || textReader.Name != "TL_x0020_compatible")
+                                    while ((textReader.NodeType != XmlNodeType.Element || textReader.Name != "TL_x0020_compatible") && !(textReader.NodeType == XmlNodeType.EndElement && textReader.Name == "Modul"))
                                         textReader.Read();
                                     string strTLcompati = textReader.ReadString();
                                     if (strTLcompati.Equals("true") || strTLcompati.Equals("True"))
@@ -2362,6 +2364,7 @@ namespace KonfiguratorOberflaeche
                         }
                     }
                 }
+                textReader.Close();
                 if (strNewModNames.Length > 0)
                 {
                     MessageBox.Show(strNewModNames + "\n", StaticMethods.rm.GetString("NewModFavAdded", StaticMethods.culture));
