@@ -152,6 +152,17 @@ namespace KonfiguratorOberflaeche.Tests
             Summary sum = form.summary1;
             Label lNext = Part<Label>(sum, "lNext");
             Assert.Equal((127 * ad.uiPublicStrings[1]).ToString(), Part<Label>(Part<SummaryPanel>(sum, "summaryPanel2"), "GAKL").Text);
+
+            // Only page 1 shows at first; a tab sets the link as Next does, Close on the last page only.
+            Assert.False(Part<SummaryPanel>(sum, "summaryPanel2").Visible);
+            Raise(Part<Label>(sum, "lblTeilanl3"), "OnClick");
+            Assert.Equal(Key("LabelClose"), lNext.Text);
+            Raise(Part<Label>(sum, "lblTeilanl2"), "OnClick");
+            Assert.Equal(Key("ButtonWeiter"), lNext.Text);
+            Raise(Part<Label>(sum, "lblTeilanl3"), "OnClick");
+            Raise(Part<Label>(sum, "lblTeilAnl1"), "OnClick");
+            Assert.Equal(Key("ButtonWeiter"), lNext.Text);
+
             Raise(lNext, "OnClick");
             Raise(lNext, "OnClick");
             Assert.True(Part<SummaryPanel>(sum, "summaryPanel3").Visible && !Part<SummaryPanel>(sum, "summaryPanel1").Visible);
@@ -228,6 +239,7 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.True(InFront(form.summary1));
             Raise(Part<Label>(form.summary1, "lNext"), "OnClick");
             Assert.True(form.IsDisposed);
+            Assert.True(form.summary1.IsDisposed);
         }
     }
 }

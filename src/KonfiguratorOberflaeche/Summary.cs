@@ -48,6 +48,7 @@ namespace KonfiguratorOberflaeche
         }
        protected override void Dispose(bool disposing)
        {
+            base.Dispose(disposing);
         }
 
        private void InitializeComponent()
@@ -265,7 +266,7 @@ namespace KonfiguratorOberflaeche
             {
                 summaryPanel1.Visible = true;
                 summaryPicture1.Visible = true;
-                summaryPanel2.Visible = true;
+                summaryPanel2.Visible = false;
                 summaryPicture2.Visible = false;
 
                 lblTeilAnl1.Visible = true;
@@ -320,6 +321,9 @@ namespace KonfiguratorOberflaeche
         private void lblTeilAnl1_Click(object sender, EventArgs e)
         {
             showTeilanlage1();
+            // A tab sets the Next caption as Next and Back do: Close on the last page only.
+            if (uiNumKabelBer > 1)
+                lNext.Text = StaticMethods.rm.GetString("ButtonWeiter", StaticMethods.culture);
         }
 
         /// <summary>
@@ -346,6 +350,7 @@ namespace KonfiguratorOberflaeche
         private void lblTeilanl2_Click(object sender, EventArgs e)
         {
             showTeilanlage2();
+            lNext.Text = StaticMethods.rm.GetString(uiNumKabelBer == 2 ? "LabelClose" : "ButtonWeiter", StaticMethods.culture);
         }
 
         private void showTeilanlage2()
@@ -366,6 +371,7 @@ namespace KonfiguratorOberflaeche
         private void lblTeilanl3_Click(object sender, EventArgs e)
         {
             showTeilanlage3();
+            lNext.Text = StaticMethods.rm.GetString("LabelClose", StaticMethods.culture);
         }
 
         private void showTeilanlage3()
