@@ -162,6 +162,18 @@ namespace KonfiguratorOberflaeche.Tests
             var row = back.WetterDB.FindByLandIdOrtName(ldb.strCountry, "*Testort*");
             Assert.Equal(new[] { -12, 68 }, new[] { row.MinTemp, row.MaxTemp });
             Assert.True(row.UserDef);
+
+            // A country whose smallest city is user defined and stored between built-in ones shows
+            // that city unlocked.
+            var data = DataTests.Load<KonfiguratorPC>("data.xml");
+            var land = data.Land.AddLandRow("Testland");
+            data.WetterDB.AddWetterDBRow(land, "Zeta", -20, 70, false);
+            data.WetterDB.AddWetterDBRow(land, "Alpha", -20, 70, true);
+            data.WetterDB.AddWetterDBRow(land, "Beta", -20, 70, false);
+            ldb = Shown(new LocationDB(data, TempFile()));
+            ldb.Controls.Find("Land", true)[0].Text = "Testland";
+            Assert.Equal("Alpha", ldb.Stadt.Text);
+            Assert.True(ldb.Controls.Find("DelLocation", true)[0].Enabled);
         }
 
         [Fact]

@@ -273,6 +273,7 @@ namespace KonfiguratorOberflaeche {
                 }
                 buttonOK.Focus();
             }
+            nlLocation.Dispose();
         }
 
         private void DelLocation_Click(object sender, System.EventArgs e) {
@@ -338,8 +339,8 @@ namespace KonfiguratorOberflaeche {
             bTrue = false;
             string strMin = "";
 
-            // A later row with an equal or smaller name overrides the result of earlier ones, so
-            // the outcome follows the last such row in table order.
+            // A later row with an equal or smaller name becomes the new minimum and overrides the
+            // result of earlier ones, so the outcome follows the smallest name.
             foreach (KonfiguratorPC.WetterDBRow wRow in konfiguratorPC1.WetterDB) {
                 if (wRow.LandId.CompareTo(Land.Text) == 0) {
                     if (bTrue == false) {
@@ -347,6 +348,7 @@ namespace KonfiguratorOberflaeche {
                         strMin = wRow.OrtName;
                     }
                     if (wRow.OrtName.CompareTo(strMin) <= 0) {
+                        strMin = wRow.OrtName;
                         if (wRow.UserDef == false) {
                             bDelOk = true;
                         }
