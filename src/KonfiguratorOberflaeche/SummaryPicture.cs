@@ -343,7 +343,8 @@ namespace KonfiguratorOberflaeche
 					pictureGak2.Visible=true;
 
 					pictureGak1.Image=new Bitmap(sGAK);
-					pictureGak2.Image=new Bitmap(sGAK);
+					// sGAK has been read to its end, so the second box copies the first picture.
+					pictureGak2.Image=new Bitmap(pictureGak1.Image);
 				}
 
 				// The background is set last, because stream is only assigned in the one-box or
