@@ -429,6 +429,11 @@ namespace KonfiguratorOberflaeche
 			// and the specific index checks after it then override that default. An index above 5
 			// that has no later block (6 to 9, and anything above 54) keeps the IG500Info picture,
 			// while 24 and 10 to 54 are replaced below.
+			// The optional-size row and the regulated-cooling text are the defaults for every
+			// index; the blocks below hide the row and index 24 replaces the text.
+			labelOptSizeText.Visible = true;
+			labelSizeOpt.Visible = true;
+			label21.Text = StaticMethods.rm.GetString("LabelgeregeltKuehl",StaticMethods.culture);
 			if(iIndex>5)
 			{
 				// Single-picture layout: the indoor/outdoor captions and the lower picture are
@@ -473,7 +478,7 @@ namespace KonfiguratorOberflaeche
 					pictureUpperBox.Size = new System.Drawing.Size(87,112);
 					pictureLowerBox.Size = new System.Drawing.Size(87,112);
 				}
-				labelWeight.Visible = true;
+				labelWeightOpt.Visible = true;
 				labelOptWeightText.Visible = true;
 				labelOptSizeText.Text = StaticMethods.rm.GetString("LabelSizeIG30",StaticMethods.culture);
 			}
@@ -495,9 +500,7 @@ namespace KonfiguratorOberflaeche
 				// assigned first, so the label holds a defined value if it is made visible again.
 				labelOptSizeText.Visible = false;
 				labelSizeOpt.Visible = false;
-				// Only index 24 replaces the cooling text set in the constructor, and it is never
-				// reset by the other branches. A form reused after index 24 therefore keeps the
-				// passive-cooling text.
+				// Only index 24 replaces the regulated-cooling text set above.
 				label21.Text = StaticMethods.rm.GetString("PassiveCooling",StaticMethods.culture);
 
 			}
