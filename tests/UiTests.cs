@@ -81,6 +81,27 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.True(InFront(form.kabelBer1));
         }
 
+        [Fact]
+        public void SingleInverterSizingShowsTheOpenedCellBeyondTheFirstRowsAndColumns()
+        {
+            SingleInverterMatrixControl matrix = ad.singelInvPanel1.singleInverterMatrixControl1;
+            Action<string> file = handler => typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            // The first has more module rows than the six shown, the second more string columns than the ten shown.
+            foreach (string inverter in new[] { "Torvavel IV 8k", "Torvavel C3" })
+            {
+                ad.singelInvPanel1.InverterCombo.SelectedIndex = ad.singelInvPanel1.InverterCombo.FindString(inverter);
+                foreach (ScrollBar bar in matrix.Controls.OfType<ScrollBar>())
+                    bar.Value = bar.Maximum;
+                MyButton last = matrix.Controls.OfType<MyButton>().Where(b => b.Visible).OrderBy(b => b.Left + b.Top).Last();
+                string name = last.Name;
+                last.PerformClick();
+                fileToChoose = Path.Combine(dir, inverter + ".fkcfg");
+                file("SaveButton_Click");
+                file("LoadButton_Click");
+                Assert.Contains(matrix.Controls.OfType<MyButton>(), b => b.Visible && b.bSelected && b.Name == name);
+            }
+        }
+
         private void Calculate(string modules, Func<ListViewItem, bool> tick)
         {
             Raise(OverviewPart("lblModCalc"), "OnClick");

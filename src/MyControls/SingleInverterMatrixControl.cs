@@ -420,11 +420,11 @@ namespace MyControls
         // Must be built exactly like the names in SetActButtons, or the selection is not found
         // again.
         strSelName = "button" + uiSingleInvSelMod + "y" + uiSingleInvSelStr + "x";
-        // The offset stays 0 unless the selection lies more than iNumHor + 1 columns after the
-        // start. For example, 15 strings past the start gives 15 - 10 - 1 = 4. Math.Max keeps the
-        // value non-negative before the uint cast.
-        uiStringsOffset = (uint)Math.Max( 0, (int)(uiSingleInvSelStr - uiStartStrings) - iNumHor - 1 );
-        uiModulesOffset = (uint)Math.Max( 0, (int)(uiSingleInvSelMod - uiStartModules) - iNumVer - 1 );
+        // The offset stays 0 unless the selection lies iNumHor or more columns after the start;
+        // then the selection becomes the last visible column. For example, 15 strings past the
+        // start gives 15 - 10 + 1 = 6. Math.Max keeps the value non-negative before the uint cast.
+        uiStringsOffset = (uint)Math.Max( 0, (int)(uiSingleInvSelStr - uiStartStrings) - iNumHor + 1 );
+        uiModulesOffset = (uint)Math.Max( 0, (int)(uiSingleInvSelMod - uiStartModules) - iNumVer + 1 );
         // Setting Value raises ValueChanged, so OnHScroll/OnVScroll recompute the offset and
         // repaint. A value outside Minimum..Maximum throws ArgumentOutOfRangeException.
         hScrollBar1.Value = (int)uiStringsOffset + 1;
