@@ -8,14 +8,14 @@ namespace MyControls
 	public class ButtonList: System.Windows.Forms.UserControl
 	{
 		/// <summary>
-		/// Widths build on each other: 308 for the button, 313 for the panel and 314 for the whole
-		/// control.
+		/// Widths build on each other: 308 for the button, 313 for the panel and 336 for the whole
+		/// control, which ends with the 18-wide scrollbar.
 		/// </summary>
 		private const int icButtonSize = 308;
 		private const int icPanelSize = icButtonSize + 5;
-		private const int icControlSize = icPanelSize + 1;
+		private const int icControlSize = icVScrollStart + 18;
 		/// <summary>
-		/// The scrollbar sits at x = 318, just right of the 314-wide control area.
+		/// The scrollbar sits at x = 318, just right of the panel (x 4 to 317).
 		/// </summary>
 		public const int icVScrollStart = 318;
 		private VScrollBar vScrollBar1;
@@ -124,10 +124,11 @@ namespace MyControls
 				if( iActNumButtons!=0 )
 				{
 					// iActNumButtons holds how many buttons were added last time, so exactly those
-					// are removed before the array is replaced.
+					// are removed and disposed before the array is replaced.
 					for(int i=0; i<iActNumButtons; i++)
 					{
 						this.Controls.Remove(buttonArray[i]);	
+						buttonArray[i].Dispose();
 					}
 				}
 				iActNumButtons = iNumButtons;
@@ -255,9 +256,10 @@ namespace MyControls
 		}
 		private void OnVScroll(object sender, ScrollEventArgs e)
 		{
-			// The offset only changes for positive values. Value 1 maps to offset 0.
-			if( ((ScrollBar)sender).Value>0 )
-				uiStringsOffset = (uint)((ScrollBar)sender).Value - 1;
+			// Scroll is raised before the scrollbar takes its new Value, so the offset comes from
+			// NewValue. It only changes for positive values. Value 1 maps to offset 0.
+			if( e.NewValue>0 )
+				uiStringsOffset = (uint)e.NewValue - 1;
 			SetActButtons();
 			this.Invalidate(true);
 		}
