@@ -106,6 +106,9 @@ namespace MyControls
 				{
 					components.Dispose();
 				}
+				whiteBrush.Dispose(); powerBrush.Dispose(); DimRelBrush.Dispose();
+				myPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
+				bmpGreen.Dispose(); bmpYellow.Dispose(); bmpRed.Dispose(); bmpBlue.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -192,12 +195,14 @@ namespace MyControls
 			// Text is drawn last, so it overlays the arrow. The power line covers x 2 to 56, y 3
 			// to 15.
 			Rectangle rectPower = new Rectangle(2, 3, 54, 12);
-			g.DrawString(strTextPower, new System.Drawing.Font ("Arial", (float) 6.5), powerBrush, rectPower);
+			using (Font fontPower = new System.Drawing.Font ("Arial", (float) 6.5))
+				g.DrawString(strTextPower, fontPower, powerBrush, rectPower);
 
 			// The second line sits left of the arrow, x 4 to 29 and y 16 to 27, so it is clipped
 			// to about 25 pixels of width.
 			Rectangle rectDimRel = new Rectangle (4, 16, 25, 11);
-			g.DrawString(strTextDimRel, new System.Drawing.Font ("Arial", (float) 6), DimRelBrush, rectDimRel);
+			using (Font fontDimRel = new System.Drawing.Font ("Arial", (float) 6))
+				g.DrawString(strTextDimRel, fontDimRel, DimRelBrush, rectDimRel);
 		}
 	};
 }

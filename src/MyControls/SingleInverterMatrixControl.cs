@@ -166,6 +166,8 @@ namespace MyControls
         {
           components.Dispose();
         }
+        myPen.Dispose(); myBrush.Dispose(); whiteBrush.Dispose();
+        myFont.Dispose(); arialFontFamily.Dispose();
       }
       base.Dispose( disposing );
     }
