@@ -2015,9 +2015,9 @@ namespace KonfiguratorOberflaeche
 			else
 			{
 				// Count-2 is kept only when it is the 4 mm² entry. Otherwise the thinnest
-				// admissible section (Count-1) is taken.
-				this.GakCableSection.SelectedIndex=this.GakCableSection.Items.Count-2;
-				if(this.GakCableSection.SelectedItem.ToString()!="4")
+				// admissible section (Count-1) is taken, or none when no section is admissible.
+				this.GakCableSection.SelectedIndex=Math.Max(this.GakCableSection.Items.Count-2,-1);
+				if(this.GakCableSection.SelectedIndex<0 || this.GakCableSection.SelectedItem.ToString()!="4")
 				{
 					this.GakCableSection.SelectedIndex=this.GakCableSection.Items.Count-1;
 				}
@@ -2029,8 +2029,8 @@ namespace KonfiguratorOberflaeche
 			}
 			else
 			{
-				this.WRCableSection.SelectedIndex=this.WRCableSection.Items.Count-2;
-				if(this.WRCableSection.SelectedItem.ToString()!="4")
+				this.WRCableSection.SelectedIndex=Math.Max(this.WRCableSection.Items.Count-2,-1);
+				if(this.WRCableSection.SelectedIndex<0 || this.WRCableSection.SelectedItem.ToString()!="4")
 				{
 					this.WRCableSection.SelectedIndex=this.WRCableSection.Items.Count-1;
 				}
