@@ -229,5 +229,35 @@ namespace KonfiguratorOberflaeche.Tests
             Raise(Part<Label>(form.summary1, "lNext"), "OnClick");
             Assert.True(form.IsDisposed);
         }
+
+        /// <summary>The cable page of a single inverter with the matrix cell of the given modules and strings.</summary>
+        private KabelBer CablePageFor(string strInverter, uint uiModules, uint uiStrings)
+        {
+            SingelInvPanel panel = ad.singelInvPanel1;
+            form.SetActView(0);
+            panel.InverterCombo.SelectedItem = panel.InverterCombo.Items.Cast<object>().First(i => i.ToString().StartsWith(strInverter + " "));
+            panel.singleInverterMatrixControl1.Controls.OfType<MyButton>().First(b => b.Name == "button" + uiModules + "y" + uiStrings + "x").PerformClick();
+            Raise(panel.lNext, "OnClick");
+            return form.kabelBer1;
+        }
+
+        [Fact]
+        public void DcBoxEntryWithTheVoltageNoteSetsUpTheDcBox()
+        {
+            KabelBer kb = CablePageFor("Torvavel IG TL E", 17, 1);
+            ComboBox options = Part<ComboBox>(kb, "cmbConnOptions");
+            options.SelectedItem = "DC Box 60/12 - Umax beachen!";
+            bool bBoxUsed;
+            int iOption, iPairs;
+            string s;
+            uint ui, uiNum;
+            kb.GetCfgData(out bBoxUsed, out iOption, out s, out s, out s, out iPairs, out ui, out ui, out ui);
+            Assert.True(bBoxUsed);
+            Assert.Equal(options.SelectedIndex, iOption);
+            GAKTypes type;
+            kb.GetPictureBoxData(out type, out uiNum, out ui);
+            Assert.Equal(GAKTypes.eGAKDCBox6012, type);
+            Assert.Equal("1 " + Key("Strings"), Part<Label>(kb, "stringsGak1label").Text);
+        }
     }
 }

@@ -114,6 +114,7 @@ namespace KonfiguratorOberflaeche
 		private string strAnschlussFSB1530 = StaticMethods.rm.GetString("AnschlussFSBshort", StaticMethods.culture) + " 15/30";
 		private string strAnschlussFSB4060 = StaticMethods.rm.GetString("AnschlussFSBshort", StaticMethods.culture) + " 40/60";
 		private string strAnschlussDCBox6012 = "DC-Box 60/12";
+		private string strAnschlussDCBox6012Hinw = "DC Box 60/12 - Umax beachen!";
 		private string strAnschlussStringCtrl12525 = "String Control 125/25";
 		private string strAnschlussStringCtrl25025 = "String Control 250/25";
 		private string strAnschlussStringCtrl10012 = "String Control 100/12";
@@ -1816,7 +1817,7 @@ namespace KonfiguratorOberflaeche
 				uiStart=cuiModSec1560NoCable;
 				if( uiWRFamily == 2 || uiWRFamily == 4)
 				{
-					if (cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012))
+					if (cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012) || cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012Hinw))
 					{
 						uiStart = cuiModSec1560NoCable;
 						uiCS = cuiModSecDcBox6012Start;
@@ -3656,7 +3657,7 @@ namespace KonfiguratorOberflaeche
             if (strWrConOpt.Contains("DcBox6012"))
 			cmbConnOptions.Items.Add(strAnschlussDCBox6012);
             if (strWrConOpt.Contains("DcBox6012Hinw"))
-			cmbConnOptions.Items.Add("DC Box 60/12 - Umax beachen!");
+			cmbConnOptions.Items.Add(strAnschlussDCBox6012Hinw);
             if (strWrConOpt.Contains("StrCntrl12525"))
 			cmbConnOptions.Items.Add(strAnschlussStringCtrl12525);
             if (strWrConOpt.Contains("StrCntrl10012") && this.dIsc * this.uiStrings < 200)
@@ -4010,7 +4011,7 @@ namespace KonfiguratorOberflaeche
                     cmbConnOptions.SelectedItem = strAnschlussDCBox6012;
                 }
 			}
-			else if(cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012))
+			else if(cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012) || cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012Hinw))
 			{
 				bVerschVorschshowed=false;
 				this.SetUseNumGakCable(false);
