@@ -242,6 +242,17 @@ namespace KonfiguratorOberflaeche.Tests
         }
 
         [Fact]
+        public void StringControl10012OnTwoBoxesSizesTheBoxCableForTheLargerHalf()
+        {
+            // A-60M 280 (Isc 9.4 A, Impp 8.87 A): 16 strings need two 100/12 boxes.
+            KabelBer kb = CablePageFor("Torvavel IG ZWR 500", 10, 16);
+            Part<ComboBox>(kb, "cmbConnOptions").SelectedItem = "String Control 100/12";
+            Assert.Equal("8 " + Key("Strings"), Part<Label>(kb, "stringsGak1label").Text);
+            // 8 · 8.87 A on each box cable: the thinnest section offered is 35 mm² (below 105 A).
+            Assert.Equal("35", Part<ComboBox>(kb, "GakCableSection").Items.Cast<string>().Last());
+        }
+
+        [Fact]
         public void DcBoxEntryWithTheVoltageNoteSetsUpTheDcBox()
         {
             KabelBer kb = CablePageFor("Torvavel IG TL E", 17, 1);

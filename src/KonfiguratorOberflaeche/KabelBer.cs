@@ -2070,7 +2070,7 @@ namespace KonfiguratorOberflaeche
 				//how many strings are connected to control
 				string strError;
 				string strExpl;
-				if (((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl12525))&&(IsStringControl12525Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl25025))&&(IsStringControl25025Possible(1, out strError, out strExpl)==2)))
+				if (((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl12525))&&(IsStringControl12525Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl25025))&&(IsStringControl25025Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl25030))&&(IsStringControl25030Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl10012))&&(IsStringControl10012Possible(1, out strError, out strExpl)==2)))
 				{
 					// Example: 23 strings gives 23/2+23%2 = 12 strings on the heavier box.
 					dIMaxGak=this.dIMpp*(this.uiStrings/2+this.uiStrings%2);
