@@ -4330,8 +4330,8 @@ namespace KonfiguratorOberflaeche
 		private bool IsBigDcIsolationPossible(out string strError)
 		{
 			uint uiMaxStringsPerBox;
-			// Per-box strings are computed for 4 strings per box here, for both box sizes.
-			this.GetMaxUsedStringsPerBox(4, out uiMaxStringsPerBox);
+			// Per-box strings are computed for the 8 strings a 40/60 box takes.
+			this.GetMaxUsedStringsPerBox(cuiNumStringsDcIso60, out uiMaxStringsPerBox);
 			// Admissible total current for the 40/60 box falls with MPP voltage. Example: at 400
 			// V, 37 - 250·0.092 = 14 A.
 			double dMaxStringsIsoDCBox60 = 37 - (this.dUMpp - 150) * 0.092;
