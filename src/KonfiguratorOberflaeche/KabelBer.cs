@@ -1661,9 +1661,6 @@ namespace KonfiguratorOberflaeche
 			this.sRememberGakSec = sInGakSec;
 			this.sRememberWrSec = sInWrSec;
             this.sRememberConnOpt = strConnOptionen;
-            // The option list must be rebuilt before SelectedIndex is set below, because the index
-            // refers to this filtered list.
-            SetcmbConnItems(this.sRememberConnOpt);
 			this.iRememberNumGakCable = iInNumGakCable;
 			this.uiRememberModCableLength = uiInModCableLength;
 			// The pair count for the AC side is seeded from the stored box-cable pair index.
@@ -1704,6 +1701,9 @@ namespace KonfiguratorOberflaeche
 				this.dIsc=dInIsc;
 				this.dUMpp=dInUMpp;
 				this.dUll=dInUll;
+				// The option list must be rebuilt before SelectedIndex is set below, because the index
+				// refers to this filtered list, and after uiStrings and dIsc, which filter it.
+				SetcmbConnItems(this.sRememberConnOpt);
 				this.b3Phase=bIn3Phase;
 				this.bChangeCabelSection=true;
 				this.WRToNET1.Text=this.strName+" <> ";
