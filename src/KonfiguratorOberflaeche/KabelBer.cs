@@ -1663,8 +1663,7 @@ namespace KonfiguratorOberflaeche
             this.sRememberConnOpt = strConnOptionen;
 			this.iRememberNumGakCable = iInNumGakCable;
 			this.uiRememberModCableLength = uiInModCableLength;
-			// The pair count for the AC side is seeded from the stored box-cable pair index.
-			this.uiRememberWRNumCablePairs = (uint)iRememberNumGakCable;
+			this.uiRememberWRNumCablePairs = uiInWrCablePairs;
 			this.uiRememberGakCableLength = uiInGakCableLength;
 			this.uiRememberWRCableLength = uiInWRCableLength;
 			this.bRememberBoxUsed = bBoxUsed;
@@ -2936,6 +2935,8 @@ namespace KonfiguratorOberflaeche
 					}
 					break;
 			}
+			if(WRpictureBox.Image!=null)
+				WRpictureBox.Image.Dispose();
 			WRpictureBox.Image=new Bitmap(sWR);
 			// With no box, the box image and its labels are hidden and the module cable ends
 			// directly at the inverter.
@@ -3057,8 +3058,12 @@ namespace KonfiguratorOberflaeche
 						GAKToWR1.Text=this.strAnschlussFSB1530+" <> ";
 					}
 				}
+				if(GAKpictureBox.Image!=null)
+					GAKpictureBox.Image.Dispose();
 				GAKpictureBox.Image=new Bitmap(sWR);
 			}
+			if(MainPictureBox.Image!=null)
+				MainPictureBox.Image.Dispose();
 			MainPictureBox.Image=new Bitmap(sGAK);
 		}
 		
@@ -3607,6 +3612,8 @@ namespace KonfiguratorOberflaeche
 			Graphics myGraphics = this.CreateGraphics();
 			Size s = this.Size;
 
+			if(memoryImage1 != null)
+				memoryImage1.Dispose();
 			// 32bpp ARGB: Mono's libgdiplus crashes in RotateFlip (PrintPage) on the PArgb bitmap made after a Graphics.
 			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 			Graphics memoryGraphics = Graphics.FromImage(memoryImage1);
@@ -3615,6 +3622,8 @@ namespace KonfiguratorOberflaeche
 			BitBlt(dc2, 0, 0, ClientRectangle.Width, this.ClientRectangle.Height -50, dc1, 0, 28, 13369376);
 			myGraphics.ReleaseHdc(dc1);
 			memoryGraphics.ReleaseHdc(dc2);
+			myGraphics.Dispose();
+			memoryGraphics.Dispose();
 		}
 
 		/// <summary>
@@ -4030,17 +4039,16 @@ namespace KonfiguratorOberflaeche
 				}
 				else
 				{
-					// Family 0 inverters get a note in addition to the DC-Box text, which strError
-					// overwrites below.
+					// Family 0 inverters get a note in addition to the DC-Box text.
 					if(uiWRFamily == 0)
-						this.GakError.Text = String.Format("{0}: {1}", StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture),StaticMethods.rm.GetString("ErrorNoDCFreischalter",StaticMethods.culture));
+						strError = String.Format("{0}: {1}", StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture),StaticMethods.rm.GetString("ErrorNoDCFreischalter",StaticMethods.culture));
 					uint uiBoxes, uiStringsBox1, uiStringsOtherBoxes, uiMaxStringsPerBox;
 					this.GetNumStringsForDCIso(out uiBoxes, out uiMaxStringsPerBox, out uiStringsBox1, out uiStringsOtherBoxes);
 					// The per-box maximum is MaxStringsDCBox6012, so this note appears when more
 					// than 12 strings fit under the current limit.
 					if(uiMaxStringsPerBox > 12)
 					{
-						strError = StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture)+": "+StaticMethods.rm.GetString("InfoMax12Strings",StaticMethods.culture);
+						strError += (strError == "" ? "" : "\r\n") + StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture)+": "+StaticMethods.rm.GetString("InfoMax12Strings",StaticMethods.culture);
 					}
 					this.SetNumBoxesAndStringsPerBox(true);
 				}
