@@ -114,6 +114,7 @@ namespace KonfiguratorOberflaeche
 		private string strAnschlussFSB1530 = StaticMethods.rm.GetString("AnschlussFSBshort", StaticMethods.culture) + " 15/30";
 		private string strAnschlussFSB4060 = StaticMethods.rm.GetString("AnschlussFSBshort", StaticMethods.culture) + " 40/60";
 		private string strAnschlussDCBox6012 = "DC-Box 60/12";
+		private string strAnschlussDCBox6012Hinw = "DC Box 60/12 - Umax beachen!";
 		private string strAnschlussStringCtrl12525 = "String Control 125/25";
 		private string strAnschlussStringCtrl25025 = "String Control 250/25";
 		private string strAnschlussStringCtrl10012 = "String Control 100/12";
@@ -1660,13 +1661,9 @@ namespace KonfiguratorOberflaeche
 			this.sRememberGakSec = sInGakSec;
 			this.sRememberWrSec = sInWrSec;
             this.sRememberConnOpt = strConnOptionen;
-            // The option list must be rebuilt before SelectedIndex is set below, because the index
-            // refers to this filtered list.
-            SetcmbConnItems(this.sRememberConnOpt);
 			this.iRememberNumGakCable = iInNumGakCable;
 			this.uiRememberModCableLength = uiInModCableLength;
-			// The pair count for the AC side is seeded from the stored box-cable pair index.
-			this.uiRememberWRNumCablePairs = (uint)iRememberNumGakCable;
+			this.uiRememberWRNumCablePairs = uiInWrCablePairs;
 			this.uiRememberGakCableLength = uiInGakCableLength;
 			this.uiRememberWRCableLength = uiInWRCableLength;
 			this.bRememberBoxUsed = bBoxUsed;
@@ -1703,6 +1700,9 @@ namespace KonfiguratorOberflaeche
 				this.dIsc=dInIsc;
 				this.dUMpp=dInUMpp;
 				this.dUll=dInUll;
+				// The option list must be rebuilt before SelectedIndex is set below, because the index
+				// refers to this filtered list, and after uiStrings and dIsc, which filter it.
+				SetcmbConnItems(this.sRememberConnOpt);
 				this.b3Phase=bIn3Phase;
 				this.bChangeCabelSection=true;
 				this.WRToNET1.Text=this.strName+" <> ";
@@ -1816,7 +1816,7 @@ namespace KonfiguratorOberflaeche
 				uiStart=cuiModSec1560NoCable;
 				if( uiWRFamily == 2 || uiWRFamily == 4)
 				{
-					if (cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012))
+					if (cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012) || cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012Hinw))
 					{
 						uiStart = cuiModSec1560NoCable;
 						uiCS = cuiModSecDcBox6012Start;
@@ -2015,9 +2015,9 @@ namespace KonfiguratorOberflaeche
 			else
 			{
 				// Count-2 is kept only when it is the 4 mm² entry. Otherwise the thinnest
-				// admissible section (Count-1) is taken.
-				this.GakCableSection.SelectedIndex=this.GakCableSection.Items.Count-2;
-				if(this.GakCableSection.SelectedItem.ToString()!="4")
+				// admissible section (Count-1) is taken, or none when no section is admissible.
+				this.GakCableSection.SelectedIndex=Math.Max(this.GakCableSection.Items.Count-2,-1);
+				if(this.GakCableSection.SelectedIndex<0 || this.GakCableSection.SelectedItem.ToString()!="4")
 				{
 					this.GakCableSection.SelectedIndex=this.GakCableSection.Items.Count-1;
 				}
@@ -2029,8 +2029,8 @@ namespace KonfiguratorOberflaeche
 			}
 			else
 			{
-				this.WRCableSection.SelectedIndex=this.WRCableSection.Items.Count-2;
-				if(this.WRCableSection.SelectedItem.ToString()!="4")
+				this.WRCableSection.SelectedIndex=Math.Max(this.WRCableSection.Items.Count-2,-1);
+				if(this.WRCableSection.SelectedIndex<0 || this.WRCableSection.SelectedItem.ToString()!="4")
 				{
 					this.WRCableSection.SelectedIndex=this.WRCableSection.Items.Count-1;
 				}
@@ -2069,7 +2069,7 @@ namespace KonfiguratorOberflaeche
 				//how many strings are connected to control
 				string strError;
 				string strExpl;
-				if (((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl12525))&&(IsStringControl12525Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl25025))&&(IsStringControl25025Possible(1, out strError, out strExpl)==2)))
+				if (((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl12525))&&(IsStringControl12525Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl25025))&&(IsStringControl25025Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl25030))&&(IsStringControl25030Possible(1, out strError, out strExpl)==2))||((this.cmbConnOptions.SelectedItem.Equals(strAnschlussStringCtrl10012))&&(IsStringControl10012Possible(1, out strError, out strExpl)==2)))
 				{
 					// Example: 23 strings gives 23/2+23%2 = 12 strings on the heavier box.
 					dIMaxGak=this.dIMpp*(this.uiStrings/2+this.uiStrings%2);
@@ -2935,6 +2935,8 @@ namespace KonfiguratorOberflaeche
 					}
 					break;
 			}
+			if(WRpictureBox.Image!=null)
+				WRpictureBox.Image.Dispose();
 			WRpictureBox.Image=new Bitmap(sWR);
 			// With no box, the box image and its labels are hidden and the module cable ends
 			// directly at the inverter.
@@ -3056,8 +3058,12 @@ namespace KonfiguratorOberflaeche
 						GAKToWR1.Text=this.strAnschlussFSB1530+" <> ";
 					}
 				}
+				if(GAKpictureBox.Image!=null)
+					GAKpictureBox.Image.Dispose();
 				GAKpictureBox.Image=new Bitmap(sWR);
 			}
+			if(MainPictureBox.Image!=null)
+				MainPictureBox.Image.Dispose();
 			MainPictureBox.Image=new Bitmap(sGAK);
 		}
 		
@@ -3606,6 +3612,8 @@ namespace KonfiguratorOberflaeche
 			Graphics myGraphics = this.CreateGraphics();
 			Size s = this.Size;
 
+			if(memoryImage1 != null)
+				memoryImage1.Dispose();
 			// 32bpp ARGB: Mono's libgdiplus crashes in RotateFlip (PrintPage) on the PArgb bitmap made after a Graphics.
 			memoryImage1 = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 			Graphics memoryGraphics = Graphics.FromImage(memoryImage1);
@@ -3614,6 +3622,8 @@ namespace KonfiguratorOberflaeche
 			BitBlt(dc2, 0, 0, ClientRectangle.Width, this.ClientRectangle.Height -50, dc1, 0, 28, 13369376);
 			myGraphics.ReleaseHdc(dc1);
 			memoryGraphics.ReleaseHdc(dc2);
+			myGraphics.Dispose();
+			memoryGraphics.Dispose();
 		}
 
 		/// <summary>
@@ -3656,7 +3666,7 @@ namespace KonfiguratorOberflaeche
             if (strWrConOpt.Contains("DcBox6012"))
 			cmbConnOptions.Items.Add(strAnschlussDCBox6012);
             if (strWrConOpt.Contains("DcBox6012Hinw"))
-			cmbConnOptions.Items.Add("DC Box 60/12 - Umax beachen!");
+			cmbConnOptions.Items.Add(strAnschlussDCBox6012Hinw);
             if (strWrConOpt.Contains("StrCntrl12525"))
 			cmbConnOptions.Items.Add(strAnschlussStringCtrl12525);
             if (strWrConOpt.Contains("StrCntrl10012") && this.dIsc * this.uiStrings < 200)
@@ -4010,7 +4020,7 @@ namespace KonfiguratorOberflaeche
                     cmbConnOptions.SelectedItem = strAnschlussDCBox6012;
                 }
 			}
-			else if(cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012))
+			else if(cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012) || cmbConnOptions.SelectedItem.Equals(strAnschlussDCBox6012Hinw))
 			{
 				bVerschVorschshowed=false;
 				this.SetUseNumGakCable(false);
@@ -4029,17 +4039,16 @@ namespace KonfiguratorOberflaeche
 				}
 				else
 				{
-					// Family 0 inverters get a note in addition to the DC-Box text, which strError
-					// overwrites below.
+					// Family 0 inverters get a note in addition to the DC-Box text.
 					if(uiWRFamily == 0)
-						this.GakError.Text = String.Format("{0}: {1}", StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture),StaticMethods.rm.GetString("ErrorNoDCFreischalter",StaticMethods.culture));
+						strError = String.Format("{0}: {1}", StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture),StaticMethods.rm.GetString("ErrorNoDCFreischalter",StaticMethods.culture));
 					uint uiBoxes, uiStringsBox1, uiStringsOtherBoxes, uiMaxStringsPerBox;
 					this.GetNumStringsForDCIso(out uiBoxes, out uiMaxStringsPerBox, out uiStringsBox1, out uiStringsOtherBoxes);
 					// The per-box maximum is MaxStringsDCBox6012, so this note appears when more
 					// than 12 strings fit under the current limit.
 					if(uiMaxStringsPerBox > 12)
 					{
-						strError = StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture)+": "+StaticMethods.rm.GetString("InfoMax12Strings",StaticMethods.culture);
+						strError += (strError == "" ? "" : "\r\n") + StaticMethods.rm.GetString("LabelBeachte",StaticMethods.culture)+": "+StaticMethods.rm.GetString("InfoMax12Strings",StaticMethods.culture);
 					}
 					this.SetNumBoxesAndStringsPerBox(true);
 				}
@@ -4329,8 +4338,8 @@ namespace KonfiguratorOberflaeche
 		private bool IsBigDcIsolationPossible(out string strError)
 		{
 			uint uiMaxStringsPerBox;
-			// Per-box strings are computed for 4 strings per box here, for both box sizes.
-			this.GetMaxUsedStringsPerBox(4, out uiMaxStringsPerBox);
+			// Per-box strings are computed for the 8 strings a 40/60 box takes.
+			this.GetMaxUsedStringsPerBox(cuiNumStringsDcIso60, out uiMaxStringsPerBox);
 			// Admissible total current for the 40/60 box falls with MPP voltage. Example: at 400
 			// V, 37 - 250·0.092 = 14 A.
 			double dMaxStringsIsoDCBox60 = 37 - (this.dUMpp - 150) * 0.092;
