@@ -1079,10 +1079,10 @@ namespace KonfiguratorOberflaeche
 					dsCfgTemp.WRDim[0].CableSecWR1, dsCfgTemp.WRDim[0].NumGakCable1);
 				anlageDim1.SetCableDimValues (1, dsCfgTemp.WRDim[0].BoxUsed2, dsCfgTemp.WRDim[0].OptionIndexUsed2, dsCfgTemp.WRDim[0].CableLengthMod2, dsCfgTemp.WRDim[0].CableLengthGak2,
 					dsCfgTemp.WRDim[0].CableLengthWR2, dsCfgTemp.WRDim[0].NumGakCable2, dsCfgTemp.WRDim[0].CableSecMod2, dsCfgTemp.WRDim[0].CableSecGak2,
-					dsCfgTemp.WRDim[0].CableSecWR2, dsCfgTemp.WRDim[0].NumValCableCalc);
+					dsCfgTemp.WRDim[0].CableSecWR2, dsCfgTemp.WRDim[0].NumGakCable2);
 				anlageDim1.SetCableDimValues (2, dsCfgTemp.WRDim[0].BoxUsed3, dsCfgTemp.WRDim[0].OptionIndexUsed3, dsCfgTemp.WRDim[0].CableLengthMod3, dsCfgTemp.WRDim[0].CableLengthGak3,
 					dsCfgTemp.WRDim[0].CableLengthWR3, dsCfgTemp.WRDim[0].NumGakCable3, dsCfgTemp.WRDim[0].CableSecMod3, dsCfgTemp.WRDim[0].CableSecGak3,
-					dsCfgTemp.WRDim[0].CableSecWR3, dsCfgTemp.WRDim[0].NumValCableCalc);
+					dsCfgTemp.WRDim[0].CableSecWR3, dsCfgTemp.WRDim[0].NumGakCable3);
 				#endregion
 				#region Tooltipp hinzufügen
 				int iId = 0;
