@@ -210,6 +210,25 @@ namespace KonfiguratorOberflaeche.Tests
         }
 
         [Fact]
+        public void PastedTextInTheModuleCountOrPowerBoxIsRefusedByTheCalculation()
+        {
+            // Pasted, as typing lets only digits through.
+            ModCalcWith(1, "30");
+            string strPower = mc.GAPower.Text;
+            mc.NumModules.Text = "abc";
+            Assert.Equal(strPower, mc.GAPower.Text);
+            mc.NumModules.Text = "30";
+
+            // VDE-AR-N 4105 reads the power before the calculation; the calculate label takes no
+            // focus, so the box has not been validated.
+            ad.ActiveGuideline = new VdeArN4105Guideline();
+            mc.rbPower.Checked = true;
+            mc.GAPower.Text = "abc";
+            Calc();
+            Assert.Equal(Key("ErrorEingabefehler"), messages.Last());
+        }
+
+        [Fact]
         public void DirectConnectionWithoutDcBoxKeepsThePageAndCloseEndsTheProgram()
         {
             // More than 6 strings on an inverter that offers no DC-Box 60/12.

@@ -2067,10 +2067,11 @@ namespace KonfiguratorOberflaeche
         {
             if (adMain.ActiveGuideline is VdeArN4105Guideline)
             {
-				// This parses GAPower without checking it; it depends on the digit-only key filter
-				// and validation having left a plain integer. Above 30000, power reduction is
-				// swapped for Pcb before the calculation.
-				if (int.Parse(GAPower.Text) > 30000 && adMain.UsePowerReduction)
+				// GAPower may still hold pasted text that no validation has checked (the calculate
+				// label takes no focus); such text is left to the calculation's own check. Above
+				// 30000, power reduction is swapped for Pcb before the calculation.
+				float fPower;
+				if (float.TryParse(GAPower.Text, out fPower) && fPower > 30000 && adMain.UsePowerReduction)
                 {
                     adMain.UsePowerReduction = false;
                     adMain.UsePcb = true;
@@ -2081,14 +2082,16 @@ namespace KonfiguratorOberflaeche
         public void SetPowerFromNumMod()
 		{
             // Row 0 is only a starting value that GetModule overwrites by reference. If the lookup
-            // fails, GAPower and the static module values keep their previous contents. This
+            // fails, or the count is not a number (pasted text, which the Validating check then
+            // refuses), GAPower and the static module values keep their previous contents. This
             // requires at least one Modul row to exist.
             KonfiguratorPC.ModulRow module = AnlageDim.dsConfigurator.Modul[0];
-            if (StaticMethods.GetModule(ref module, siBrother.ManufacturerCombo.Text, siBrother.ModuleNameCombo.Text, AnlageDim.dsConfigurator))
+            float fNumModules;
+            if (StaticMethods.GetModule(ref module, siBrother.ManufacturerCombo.Text, siBrother.ModuleNameCombo.Text, AnlageDim.dsConfigurator) && float.TryParse(NumModules.Text, out fNumModules))
             {
                 // The power is module count × Vmpp × Impp. For example, 20 modules at 30 V and 8 A
                 // give 4800, shown without decimals.
-                float fPower = (float.Parse(NumModules.Text) * module.Voltage_at_MPP * module.Current_at_MPP);
+                float fPower = (fNumModules * module.Voltage_at_MPP * module.Current_at_MPP);
                 GAPower.Text = fPower.ToString("F0");
                 AnlageDim.statfLeerlaufVlg = module.OpenCircuitVoltage;
                 AnlageDim.statfIk = module.ShortCircuitCurrent;
