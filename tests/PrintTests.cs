@@ -32,5 +32,28 @@ namespace KonfiguratorOberflaeche.Tests
             sheet.printUebersicht.Print();
             Assert.Equal(new[] { 21, 42, 0 }, nextRow); // the last page starts the next print at row 0
         }
+
+        [Fact]
+        public void OverviewSheetPrintsOnePageForAFamilyWithoutConfigurations()
+        {
+            // Berlin, on-roof, south 30°, A-72P 320: the "Serie A" family (group 7) has no row.
+            System.Environment.SetEnvironmentVariable("ALLUSERSPROFILE", System.IO.Path.GetTempPath());
+            AnlageDim.statWrParam = DataTests.Load<WRParam>("param.xml");
+            AnlageDim.dsConfigurator = DataTests.Load<KonfiguratorPC>("data.xml");
+            AnlageDim.statStrLand = "Germany";
+            AnlageDim.statStrStandort = "Berlin";
+            AnlageDim.statStrHersteller = "Hersteller A";
+            AnlageDim.statStrModultyp = "A-72P 320";
+            AnlageDim.statIntMountindex = 3;
+            AnlageDim.statUiAbwSueden = 180;
+            AnlageDim.statINeigungIndex = 30;
+            var sheet = new ModOverview(new AnlageDim());
+            typeof(ModOverview).GetField("iDruckTabellenGruppe", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sheet, 7);
+            int pages = 0;
+            sheet.printUebersicht.PrintPage += (s, e) => pages++;
+            sheet.printUebersicht.PrintController = new PreviewPrintController();
+            sheet.printUebersicht.Print();
+            Assert.Equal(1, pages);
+        }
     }
 }

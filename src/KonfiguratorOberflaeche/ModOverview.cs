@@ -1794,9 +1794,8 @@ namespace KonfiguratorOberflaeche
                 }
                 iDruckZeile++;
                 // With no rows at all iAntiCounter is 0 and iDruckZeile passes it after the first
-                // increment, so equality is never hit on that page and printing stops only when
-                // the next page row limit is reached; further pages keep reading past the data.
-                if (iDruckZeile == iAntiCounter)
+                // increment, so the group prints one page with an empty table.
+                if (iDruckZeile >= iAntiCounter)
                 {
                     bnopmore = true;
                 }
