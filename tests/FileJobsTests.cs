@@ -224,6 +224,27 @@ namespace KonfiguratorOberflaeche.Tests
         }
 
         [Fact]
+        public void OverviewSheetMarksOneBestConfigurationOnEachInverter()
+        {
+            Start();
+            Form1.bShowBestconfig = true;
+            try
+            {
+                var sheet = new ModOverview(Ad);
+                ListView table = All(sheet).OfType<ListView>().Single();
+                List<ColumnHeader> columns = table.Columns.Cast<ColumnHeader>().ToList();
+                Func<string, int> best = name => table.Items.Cast<ListViewItem>().Count(row => row.SubItems[columns.FindIndex(c => c.Text == name)].BackColor == sheet.GetCellColor(3));
+                // The ZWR inverters have several green rows, the 36th inverter G1 has one.
+                Assert.Equal(new[] { 1, 1, 1, 1, 1 }, new[] { "IG ZWR 200", "IG ZWR 300", "IG 390/400", "IG ZWR 500", "G1" }.Select(best));
+                sheet.Dispose();
+            }
+            finally
+            {
+                Form1.bShowBestconfig = false;
+            }
+        }
+
+        [Fact]
         public void NewLocationWithItsTemperaturesReachesTheSizing()
         {
             Start();

@@ -22,7 +22,7 @@ namespace KonfiguratorOberflaeche
 
         /// <summary>
         /// Number of inverter blocks visited by the best-configuration pass, one more than this
-        /// value since the loop bound is inclusive.
+        /// value since the loop bound is inclusive; set from the inverter count before the pass.
         /// </summary>
         private int iAnzWrTypes = 18;
 
@@ -1253,9 +1253,9 @@ namespace KonfiguratorOberflaeche
                     // Setzen der Farben:
                     bNoBestInLowerGreen = false;
 
-                    // The loop runs pg from 0 to iAnzWrTypes inclusive, so it visits iAnzWrTypes +
-                    // 1 inverter blocks whether or not that many inverters exist; unused blocks
-                    // hold zeros and are skipped by the power check.
+                    // The loop runs pg from 0 to iAnzWrTypes inclusive, one block per inverter;
+                    // blocks without a combination hold zeros and are skipped by the power check.
+                    iAnzWrTypes = iAnzWechselrichter - 1;
                     for (pg = 0; pg <= iAnzWrTypes; pg++)
                     {
                         // 1. Markieren der grüneinstufbaren Zeilen:
@@ -1360,6 +1360,7 @@ namespace KonfiguratorOberflaeche
                             {
                                 bNoBestInLowerGreen = false;
                                 uint uiMaxVoltg = 0;
+                                int iBisherBeste = -1;
 
                                 // Nur die Zeile mit der höchsten Spannung bleibt markiert:
                                 for (int m = iA1 - 1; m >= 0; m--)
@@ -1372,14 +1373,14 @@ namespace KonfiguratorOberflaeche
 
                                             uiVoltgCheck = temporaryArray[m, pg * 5 + 4];
                                             uiMaxVoltg = uiVoltgCheck;
-                                            // Guards the row below against running past the used
-                                            // rows; on the last row there is no successor to
-                                            // clear.
-                                            if (m + 1 < iA1)
+                                            // The row marked best so far (none on the first
+                                            // candidate) loses its mark to this one.
+                                            if (iBisherBeste >= 0)
                                             {
-                                                temporaryArray[m + 1, pg * 5 + 7] = 0;
-                                                arrDruckDataMirror[m + 1, pg * 5 + 7] = 0;
+                                                temporaryArray[iBisherBeste, pg * 5 + 7] = 0;
+                                                arrDruckDataMirror[iBisherBeste, pg * 5 + 7] = 0;
                                             }
+                                            iBisherBeste = m;
 
                                         }
                                         else
