@@ -690,9 +690,12 @@ namespace KonfiguratorOberflaeche
             // Check if some index-inverter-types are printed in the print-sheet
             // If not => deactivate the corresponding radio buttons in the config-dialog.
             // ------------------------------------------
-            int temp = 0;
             int j;
             uint uiValue = 0;
+            // First and last inverter id of each print group, as printUebersicht_PrintPage prints
+            // them (group 4 is the Serie R inverter, 5 the IG TL ones, 6 the Serie C ones).
+            int[] iGruppeVon = { 0, 6, 10, 18, 24, 25, 30, 33, 35, 40 };
+            int[] iGruppeBis = { 5, 9, 15, 23, 24, 29, 32, 34, 39, 54 };
 
             dlgPrintSettings.bPrintIGsmall = true;
             dlgPrintSettings.bPrintIGzwr = true;
@@ -713,13 +716,6 @@ namespace KonfiguratorOberflaeche
             dlgPrintSettings.bPrintGalvo = true;
             dlgPrintSettings.bPrintSymo = true;
 
-            // temp is only set from the group left by a previous print, so the column offset used
-            // below can differ between the first and later clicks.
-            if (iDruckTabellenGruppe > 2)
-            {
-                temp = -5; // This value depends on the data arrangement in the table for printing.
-            }
-
             // This loop leaves iDruckTabellenGruppe at 10; the print dialog sets it again before
             // printing.
             for (iDruckTabellenGruppe = 0; iDruckTabellenGruppe <= 9; iDruckTabellenGruppe++)
@@ -728,16 +724,19 @@ namespace KonfiguratorOberflaeche
                 uiValue = 0;
                 while (uiValue == 0 && j < 500)
                 {
-                    // Tests one column per group within the first 500 rows: 6 + group*25 (+ temp).
-                    // A group whose tested column is zero in all those rows gets its print option
-                    // disabled.
-                    int tabOffset = 6 + iDruckTabellenGruppe * 5 * 5 + temp;
-                    uint param2 = arrDruckDataMirror[j, tabOffset];
-
-
-                    if (param2 != 0)
+                    // Tests the power slot (6 + id*5) of each inverter of the group within the
+                    // first 500 rows. A group whose power slots are zero in all those rows gets
+                    // its print option disabled.
+                    for (int id = iGruppeVon[iDruckTabellenGruppe]; id <= iGruppeBis[iDruckTabellenGruppe]; id++)
                     {
-                        uiValue = arrDruckDataMirror[j, 0];
+                        int tabOffset = 6 + id * 5;
+                        uint param2 = arrDruckDataMirror[j, tabOffset];
+
+
+                        if (param2 != 0)
+                        {
+                            uiValue = arrDruckDataMirror[j, 0];
+                        }
                     }
                     j++;
                 }
@@ -758,13 +757,13 @@ namespace KonfiguratorOberflaeche
                             dlgPrintSettings.bPrintIGplus3 = false;
                             break;
                         case 4:
-                            dlgPrintSettings.bPrintIGTL = false;
+                            dlgPrintSettings.bPrintIGRL = false;
                             break;
                         case 5:
-                            dlgPrintSettings.bPrintIGCL = false;
+                            dlgPrintSettings.bPrintIGTL = false;
                             break;
                         case 6:
-                            dlgPrintSettings.bPrintIGRL = false;
+                            dlgPrintSettings.bPrintIGCL = false;
                             break;
                         case 7:
                             dlgPrintSettings.bPrintAgilo = false;
