@@ -1660,17 +1660,17 @@ namespace KonfiguratorOberflaeche
                 }
                 if (GRInvListView.Items[i].Checked == true)
                 {
-                    // The list positions are fixed family ranges: 0–9 and 24 fall through to IG,
-                    // 10–23 IG Plus, 25–29 IG TL, 30–32 CL, 33–34 Agilo, 35–39 Galvo, 40–54 Symo.
-                    // The ClickChSelInv* handlers use the same bounds, so reordering the list
-                    // items means changing both places.
+                    // The list positions are fixed family ranges: 0–9 IG, 10–23 IG Plus, 25–29 IG
+                    // TL, 30–32 CL, 33–34 Agilo, 35–39 Galvo, 40–54 Symo; 24 (Serie R) has no
+                    // toggle. The ClickChSelInv* handlers use the same bounds, so reordering the
+                    // list items means changing both places.
                     if (i >= 10 && i <= 23) false_IGplus = true;
                     else if (i >= 25 && i <= 29) false_IGTL = true;
                     else if (i >= 30 && i <= 32) false_IGCL = true;
                     else if (i >= 33 && i <= 34) false_IGXL = true;
                     else if (i >= 35 && i <= 39) false_Galvo = true;
                     else if (i >= 40 && i <= 54) false_Symo = true;
-                    else false_IG = true;
+                    else if (i != 24) false_IG = true;
                 }
             }
 
@@ -2114,16 +2114,15 @@ namespace KonfiguratorOberflaeche
                     uint uiNumModules = (uint)System.Math.Round(float.Parse(((TextBox)sender).Text) / (module.Voltage_at_MPP * module.Current_at_MPP));
                     NumModules.Text = uiNumModules.ToString();
                     ((TextBox)sender).Text = (uiNumModules * module.Voltage_at_MPP * module.Current_at_MPP).ToString("F0");
-                }
 
-                // These values are assigned even when GetModule fails, in which case they come
-                // from row 0 rather than from the selected module.
-                AnlageDim.statfLeerlaufVlg = module.OpenCircuitVoltage;
-                AnlageDim.statfIk = module.ShortCircuitCurrent;
-                AnlageDim.statfMppVltg = module.Voltage_at_MPP;
-                AnlageDim.statfMppI = module.Current_at_MPP;
-                AnlageDim.statfMppP = module.Voltage_at_MPP * module.Current_at_MPP;
-                AnlageDim.statfTempK = module.TempKoeff;
+                    // If GetModule fails, the static module values keep their previous contents.
+                    AnlageDim.statfLeerlaufVlg = module.OpenCircuitVoltage;
+                    AnlageDim.statfIk = module.ShortCircuitCurrent;
+                    AnlageDim.statfMppVltg = module.Voltage_at_MPP;
+                    AnlageDim.statfMppI = module.Current_at_MPP;
+                    AnlageDim.statfMppP = module.Voltage_at_MPP * module.Current_at_MPP;
+                    AnlageDim.statfTempK = module.TempKoeff;
+                }
                 return true;
             }
             return false;
@@ -2258,6 +2257,7 @@ namespace KonfiguratorOberflaeche
             {
                 adMain.SetActiveGuideline();
             }
+            guidelines.Dispose();
             //Setzt cosPhi auf die Werte der aktuellen Norm.
             cosPhi_ValueChanged(this, null);
             SetCosPhiVisibility();

@@ -786,8 +786,9 @@ namespace KonfiguratorOberflaeche
                 drawUebersichtsblatt();
                 this.Cursor = Cursors.WaitCursor;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -1403,6 +1404,8 @@ namespace KonfiguratorOberflaeche
                 String textx = "";
                 String text = "";
                 int l1 = 0;
+                // One font for all cells of the list.
+                Font zellFont = new Font("Arial", 8);
                 for (u1 = 0; u1 < iA1; u1++) // Hier wird die Liste für die Wechselrichterkonfiguration gefüllt:
                 {
                     textx = temporaryArray[u1, 0].ToString();
@@ -1429,12 +1432,12 @@ namespace KonfiguratorOberflaeche
                                 Color cellColor = new Color();
                                 cellColor = GetCellColor(temporaryArray[u1, l1 + 4]);
 
-                                lvi.SubItems.Add(text, Color.Black, cellColor, new Font("Arial", 8));
+                                lvi.SubItems.Add(text, Color.Black, cellColor, zellFont);
                             }
                             else
                             {
                                 text = "";
-                                lvi.SubItems.Add(text, Color.Black, Color.White, new Font("Arial", 8));
+                                lvi.SubItems.Add(text, Color.Black, Color.White, zellFont);
                             }
                         }
                     }
@@ -1784,6 +1787,7 @@ namespace KonfiguratorOberflaeche
                         // per position, and rows step by iTabZeilenabstand (6 mm).
                         grfx.FillRectangle(brsh, margeny + 23 + iLittleHelper * 42, margenx + 4 + iTabZeilenabstand * (iCountFunnyOne), 42, 6);
                         grfx.DrawString(text2, drawFont, Brushes.Black, (float)(margeny + 42 + iLittleHelper * 42), (float)(margenx + 5 + iTabZeilenabstand * (iCountFunnyOne)), drawFormat);
+                        brsh.Dispose();
                     }
                 }
                 uint uiTemp = arrKonfigAlgData[iDruckZeile, 0];
