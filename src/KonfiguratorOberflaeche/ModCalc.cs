@@ -1660,17 +1660,17 @@ namespace KonfiguratorOberflaeche
                 }
                 if (GRInvListView.Items[i].Checked == true)
                 {
-                    // The list positions are fixed family ranges: 0–9 and 24 fall through to IG,
-                    // 10–23 IG Plus, 25–29 IG TL, 30–32 CL, 33–34 Agilo, 35–39 Galvo, 40–54 Symo.
-                    // The ClickChSelInv* handlers use the same bounds, so reordering the list
-                    // items means changing both places.
+                    // The list positions are fixed family ranges: 0–9 IG, 10–23 IG Plus, 25–29 IG
+                    // TL, 30–32 CL, 33–34 Agilo, 35–39 Galvo, 40–54 Symo; 24 (Serie R) has no
+                    // toggle. The ClickChSelInv* handlers use the same bounds, so reordering the
+                    // list items means changing both places.
                     if (i >= 10 && i <= 23) false_IGplus = true;
                     else if (i >= 25 && i <= 29) false_IGTL = true;
                     else if (i >= 30 && i <= 32) false_IGCL = true;
                     else if (i >= 33 && i <= 34) false_IGXL = true;
                     else if (i >= 35 && i <= 39) false_Galvo = true;
                     else if (i >= 40 && i <= 54) false_Symo = true;
-                    else false_IG = true;
+                    else if (i != 24) false_IG = true;
                 }
             }
 
@@ -2067,10 +2067,11 @@ namespace KonfiguratorOberflaeche
         {
             if (adMain.ActiveGuideline is VdeArN4105Guideline)
             {
-				// This parses GAPower without checking it; it depends on the digit-only key filter
-				// and validation having left a plain integer. Above 30000, power reduction is
-				// swapped for Pcb before the calculation.
-				if (int.Parse(GAPower.Text) > 30000 && adMain.UsePowerReduction)
+				// GAPower may still hold pasted text that no validation has checked (the calculate
+				// label takes no focus); such text is left to the calculation's own check. Above
+				// 30000, power reduction is swapped for Pcb before the calculation.
+				float fPower;
+				if (float.TryParse(GAPower.Text, out fPower) && fPower > 30000 && adMain.UsePowerReduction)
                 {
                     adMain.UsePowerReduction = false;
                     adMain.UsePcb = true;
@@ -2081,14 +2082,16 @@ namespace KonfiguratorOberflaeche
         public void SetPowerFromNumMod()
 		{
             // Row 0 is only a starting value that GetModule overwrites by reference. If the lookup
-            // fails, GAPower and the static module values keep their previous contents. This
+            // fails, or the count is not a number (pasted text, which the Validating check then
+            // refuses), GAPower and the static module values keep their previous contents. This
             // requires at least one Modul row to exist.
             KonfiguratorPC.ModulRow module = AnlageDim.dsConfigurator.Modul[0];
-            if (StaticMethods.GetModule(ref module, siBrother.ManufacturerCombo.Text, siBrother.ModuleNameCombo.Text, AnlageDim.dsConfigurator))
+            float fNumModules;
+            if (StaticMethods.GetModule(ref module, siBrother.ManufacturerCombo.Text, siBrother.ModuleNameCombo.Text, AnlageDim.dsConfigurator) && float.TryParse(NumModules.Text, out fNumModules))
             {
                 // The power is module count × Vmpp × Impp. For example, 20 modules at 30 V and 8 A
                 // give 4800, shown without decimals.
-                float fPower = (float.Parse(NumModules.Text) * module.Voltage_at_MPP * module.Current_at_MPP);
+                float fPower = (fNumModules * module.Voltage_at_MPP * module.Current_at_MPP);
                 GAPower.Text = fPower.ToString("F0");
                 AnlageDim.statfLeerlaufVlg = module.OpenCircuitVoltage;
                 AnlageDim.statfIk = module.ShortCircuitCurrent;
@@ -2111,16 +2114,15 @@ namespace KonfiguratorOberflaeche
                     uint uiNumModules = (uint)System.Math.Round(float.Parse(((TextBox)sender).Text) / (module.Voltage_at_MPP * module.Current_at_MPP));
                     NumModules.Text = uiNumModules.ToString();
                     ((TextBox)sender).Text = (uiNumModules * module.Voltage_at_MPP * module.Current_at_MPP).ToString("F0");
-                }
 
-                // These values are assigned even when GetModule fails, in which case they come
-                // from row 0 rather than from the selected module.
-                AnlageDim.statfLeerlaufVlg = module.OpenCircuitVoltage;
-                AnlageDim.statfIk = module.ShortCircuitCurrent;
-                AnlageDim.statfMppVltg = module.Voltage_at_MPP;
-                AnlageDim.statfMppI = module.Current_at_MPP;
-                AnlageDim.statfMppP = module.Voltage_at_MPP * module.Current_at_MPP;
-                AnlageDim.statfTempK = module.TempKoeff;
+                    // If GetModule fails, the static module values keep their previous contents.
+                    AnlageDim.statfLeerlaufVlg = module.OpenCircuitVoltage;
+                    AnlageDim.statfIk = module.ShortCircuitCurrent;
+                    AnlageDim.statfMppVltg = module.Voltage_at_MPP;
+                    AnlageDim.statfMppI = module.Current_at_MPP;
+                    AnlageDim.statfMppP = module.Voltage_at_MPP * module.Current_at_MPP;
+                    AnlageDim.statfTempK = module.TempKoeff;
+                }
                 return true;
             }
             return false;
@@ -2255,6 +2257,7 @@ namespace KonfiguratorOberflaeche
             {
                 adMain.SetActiveGuideline();
             }
+            guidelines.Dispose();
             //Setzt cosPhi auf die Werte der aktuellen Norm.
             cosPhi_ValueChanged(this, null);
             SetCosPhiVisibility();

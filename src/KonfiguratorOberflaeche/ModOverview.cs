@@ -22,7 +22,7 @@ namespace KonfiguratorOberflaeche
 
         /// <summary>
         /// Number of inverter blocks visited by the best-configuration pass, one more than this
-        /// value since the loop bound is inclusive.
+        /// value since the loop bound is inclusive; set from the inverter count before the pass.
         /// </summary>
         private int iAnzWrTypes = 18;
 
@@ -690,9 +690,12 @@ namespace KonfiguratorOberflaeche
             // Check if some index-inverter-types are printed in the print-sheet
             // If not => deactivate the corresponding radio buttons in the config-dialog.
             // ------------------------------------------
-            int temp = 0;
             int j;
             uint uiValue = 0;
+            // First and last inverter id of each print group, as printUebersicht_PrintPage prints
+            // them (group 4 is the Serie R inverter, 5 the IG TL ones, 6 the Serie C ones).
+            int[] iGruppeVon = { 0, 6, 10, 18, 24, 25, 30, 33, 35, 40 };
+            int[] iGruppeBis = { 5, 9, 15, 23, 24, 29, 32, 34, 39, 54 };
 
             dlgPrintSettings.bPrintIGsmall = true;
             dlgPrintSettings.bPrintIGzwr = true;
@@ -713,13 +716,6 @@ namespace KonfiguratorOberflaeche
             dlgPrintSettings.bPrintGalvo = true;
             dlgPrintSettings.bPrintSymo = true;
 
-            // temp is only set from the group left by a previous print, so the column offset used
-            // below can differ between the first and later clicks.
-            if (iDruckTabellenGruppe > 2)
-            {
-                temp = -5; // This value depends on the data arrangement in the table for printing.
-            }
-
             // This loop leaves iDruckTabellenGruppe at 10; the print dialog sets it again before
             // printing.
             for (iDruckTabellenGruppe = 0; iDruckTabellenGruppe <= 9; iDruckTabellenGruppe++)
@@ -728,16 +724,19 @@ namespace KonfiguratorOberflaeche
                 uiValue = 0;
                 while (uiValue == 0 && j < 500)
                 {
-                    // Tests one column per group within the first 500 rows: 6 + group*25 (+ temp).
-                    // A group whose tested column is zero in all those rows gets its print option
-                    // disabled.
-                    int tabOffset = 6 + iDruckTabellenGruppe * 5 * 5 + temp;
-                    uint param2 = arrDruckDataMirror[j, tabOffset];
-
-
-                    if (param2 != 0)
+                    // Tests the power slot (6 + id*5) of each inverter of the group within the
+                    // first 500 rows. A group whose power slots are zero in all those rows gets
+                    // its print option disabled.
+                    for (int id = iGruppeVon[iDruckTabellenGruppe]; id <= iGruppeBis[iDruckTabellenGruppe]; id++)
                     {
-                        uiValue = arrDruckDataMirror[j, 0];
+                        int tabOffset = 6 + id * 5;
+                        uint param2 = arrDruckDataMirror[j, tabOffset];
+
+
+                        if (param2 != 0)
+                        {
+                            uiValue = arrDruckDataMirror[j, 0];
+                        }
                     }
                     j++;
                 }
@@ -758,13 +757,13 @@ namespace KonfiguratorOberflaeche
                             dlgPrintSettings.bPrintIGplus3 = false;
                             break;
                         case 4:
-                            dlgPrintSettings.bPrintIGTL = false;
+                            dlgPrintSettings.bPrintIGRL = false;
                             break;
                         case 5:
-                            dlgPrintSettings.bPrintIGCL = false;
+                            dlgPrintSettings.bPrintIGTL = false;
                             break;
                         case 6:
-                            dlgPrintSettings.bPrintIGRL = false;
+                            dlgPrintSettings.bPrintIGCL = false;
                             break;
                         case 7:
                             dlgPrintSettings.bPrintAgilo = false;
@@ -787,8 +786,9 @@ namespace KonfiguratorOberflaeche
                 drawUebersichtsblatt();
                 this.Cursor = Cursors.WaitCursor;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally
@@ -1253,9 +1253,9 @@ namespace KonfiguratorOberflaeche
                     // Setzen der Farben:
                     bNoBestInLowerGreen = false;
 
-                    // The loop runs pg from 0 to iAnzWrTypes inclusive, so it visits iAnzWrTypes +
-                    // 1 inverter blocks whether or not that many inverters exist; unused blocks
-                    // hold zeros and are skipped by the power check.
+                    // The loop runs pg from 0 to iAnzWrTypes inclusive, one block per inverter;
+                    // blocks without a combination hold zeros and are skipped by the power check.
+                    iAnzWrTypes = iAnzWechselrichter - 1;
                     for (pg = 0; pg <= iAnzWrTypes; pg++)
                     {
                         // 1. Markieren der grüneinstufbaren Zeilen:
@@ -1360,6 +1360,7 @@ namespace KonfiguratorOberflaeche
                             {
                                 bNoBestInLowerGreen = false;
                                 uint uiMaxVoltg = 0;
+                                int iBisherBeste = -1;
 
                                 // Nur die Zeile mit der höchsten Spannung bleibt markiert:
                                 for (int m = iA1 - 1; m >= 0; m--)
@@ -1372,14 +1373,14 @@ namespace KonfiguratorOberflaeche
 
                                             uiVoltgCheck = temporaryArray[m, pg * 5 + 4];
                                             uiMaxVoltg = uiVoltgCheck;
-                                            // Guards the row below against running past the used
-                                            // rows; on the last row there is no successor to
-                                            // clear.
-                                            if (m + 1 < iA1)
+                                            // The row marked best so far (none on the first
+                                            // candidate) loses its mark to this one.
+                                            if (iBisherBeste >= 0)
                                             {
-                                                temporaryArray[m + 1, pg * 5 + 7] = 0;
-                                                arrDruckDataMirror[m + 1, pg * 5 + 7] = 0;
+                                                temporaryArray[iBisherBeste, pg * 5 + 7] = 0;
+                                                arrDruckDataMirror[iBisherBeste, pg * 5 + 7] = 0;
                                             }
+                                            iBisherBeste = m;
 
                                         }
                                         else
@@ -1403,6 +1404,8 @@ namespace KonfiguratorOberflaeche
                 String textx = "";
                 String text = "";
                 int l1 = 0;
+                // One font for all cells of the list.
+                Font zellFont = new Font("Arial", 8);
                 for (u1 = 0; u1 < iA1; u1++) // Hier wird die Liste für die Wechselrichterkonfiguration gefüllt:
                 {
                     textx = temporaryArray[u1, 0].ToString();
@@ -1429,12 +1432,12 @@ namespace KonfiguratorOberflaeche
                                 Color cellColor = new Color();
                                 cellColor = GetCellColor(temporaryArray[u1, l1 + 4]);
 
-                                lvi.SubItems.Add(text, Color.Black, cellColor, new Font("Arial", 8));
+                                lvi.SubItems.Add(text, Color.Black, cellColor, zellFont);
                             }
                             else
                             {
                                 text = "";
-                                lvi.SubItems.Add(text, Color.Black, Color.White, new Font("Arial", 8));
+                                lvi.SubItems.Add(text, Color.Black, Color.White, zellFont);
                             }
                         }
                     }
@@ -1784,6 +1787,7 @@ namespace KonfiguratorOberflaeche
                         // per position, and rows step by iTabZeilenabstand (6 mm).
                         grfx.FillRectangle(brsh, margeny + 23 + iLittleHelper * 42, margenx + 4 + iTabZeilenabstand * (iCountFunnyOne), 42, 6);
                         grfx.DrawString(text2, drawFont, Brushes.Black, (float)(margeny + 42 + iLittleHelper * 42), (float)(margenx + 5 + iTabZeilenabstand * (iCountFunnyOne)), drawFormat);
+                        brsh.Dispose();
                     }
                 }
                 uint uiTemp = arrKonfigAlgData[iDruckZeile, 0];
@@ -1794,9 +1798,8 @@ namespace KonfiguratorOberflaeche
                 }
                 iDruckZeile++;
                 // With no rows at all iAntiCounter is 0 and iDruckZeile passes it after the first
-                // increment, so equality is never hit on that page and printing stops only when
-                // the next page row limit is reached; further pages keep reading past the data.
-                if (iDruckZeile == iAntiCounter)
+                // increment, so the group prints one page with an empty table.
+                if (iDruckZeile >= iAntiCounter)
                 {
                     bnopmore = true;
                 }
