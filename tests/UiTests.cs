@@ -251,5 +251,30 @@ namespace KonfiguratorOberflaeche.Tests
             Assert.Equal(Key("JA"), addedModuleTL);
             Assert.True(AnlageDim.dsConfigurator.Modul.Cast<KonfiguratorPC.ModulRow>().Single(m => m.ModulId.Contains("A-60M 999")).TL_compatible);
         }
+
+        // Sizing cases on plain input: symmetric feed-in, the VDE unbalance rule, the inverter list,
+        // the module dialog and a small inverter's matrix.
+
+        [Fact]
+        public void SymmetricFeedInProposesOnlySymmetricPairsAndTriples()
+        {
+            // Single-phase IG WG types only, whose module counts split over several inverter counts.
+            ad.modCalc1.cbSymEinsp.Checked = true;
+            ad.modCalc1.comboNumInv.SelectedIndex = 2;
+            Func<uint, uint, bool> symmetric = (id, count) => count % 3 == 0 || ad.wrParam.WRds[(int)id].P3;
+            foreach (string modules in new[] { "105", "111" })
+            {
+                Calculate(modules, item => item.Text.StartsWith("Torvavel IG WG") || item.Text == "Torvavel IG 60 HV");
+
+                MyTypes.BestCombinations best;
+                int iNumInv;
+                MultipleConfigurations.GetStaticGetPossibleConfData(out best, out iNumInv);
+                Assert.Contains(best.bc2, c => c.ulCombinationValue != 0);
+                Assert.All(best.bc2.Where(c => c.ulCombinationValue != 0), c => Assert.True(symmetric(c.uiInverterId1, c.uiNumInverter1) && symmetric(c.uiInverterId2, c.uiNumInverter2)));
+                // A triple holds the count of its first type in slot 2, of the second in slot 3, of the third in slot 1.
+                Assert.Contains(best.bc3, c => c.ulCombinationValue != 0);
+                Assert.All(best.bc3.Where(c => c.ulCombinationValue != 0), c => Assert.True(symmetric(c.uiInverterId1, c.uiNumInverter2) && symmetric(c.uiInverterId2, c.uiNumInverter3) && symmetric(c.uiInverterId3, c.uiNumInverter1)));
+            }
+        }
     }
 }

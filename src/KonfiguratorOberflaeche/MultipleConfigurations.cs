@@ -206,7 +206,7 @@ namespace KonfiguratorOberflaeche
                                 uiNumModulesForAdd3 = cosi1.uiNumModules;
 
                                 uiWr1IdForAdd3 = cosi1.uiInverterId;
-                                uiWr1NumforAdd3 = cosi1.uiMinNumInverter;
+                                uiWr1NumforAdd3 = ivForAdd3.uiNumInverter;
 
                                 // Strings per inverter of the fixed third part. For example, 36
                                 // modules on 2 inverters at 9 per string give 2 strings each.
@@ -450,7 +450,7 @@ namespace KonfiguratorOberflaeche
                                             if (iv1->uiNumInverter + iv2->uiNumInverter <= uiMaxNumInverter)
                                             {
                                                 if (false == myAnlageDim.modCalc1.cbSymEinsp.Checked ||
-                                                    ((num1 % 3 == 0 || b3p1) && (num2 % 3 == 0 || b3p2)))
+                                                    ((iv1->uiNumInverter % 3 == 0 || b3p1) && (iv2->uiNumInverter % 3 == 0 || b3p2)))
                                                 {
                                                     AddTo2CombInv(ref bc2, *iv1, *iv2, *cosi1, *cosi2);
                                                 }
@@ -569,7 +569,7 @@ namespace KonfiguratorOberflaeche
                                                 if (iv1->uiNumInverter + iv2->uiNumInverter <= uiMaxNumInverter)
                                                 {
                                                     if (true == myAnlageDim.modCalc1.cbSymEinsp.Checked &&
-                                                        (!((num1 % 3 == 0 || b3p1) && (numadd3 % 3 == 0 || b3padd3)) || (num2 % 3 != 0 && !b3p2)))
+                                                        (!((num1 % 3 == 0 || b3p1) && (iv1->uiNumInverter % 3 == 0 || b3padd3)) || (iv2->uiNumInverter % 3 != 0 && !b3p2)))
                                                     {
                                                         /* do not insert - wrong configuration for symmetric checking */
                                                     }
@@ -1038,7 +1038,7 @@ namespace KonfiguratorOberflaeche
 
                                 int iSizeCombn = 0;
 
-                                if(iAnzPhase > 0)
+                                if(iAnzPhase > 0 || true == myAnlageDim.modCalc1.cbSymEinsp.Checked)
                                 {
                                     iSizeCombn = iAnzPhase;
                                 }
@@ -1149,7 +1149,7 @@ namespace KonfiguratorOberflaeche
                             
                                 int iPhFencoCom = 0;
 
-                                if(iNumComAnz > 0)
+                                if(iNumComAnz > 0 || true == myAnlageDim.modCalc1.cbSymEinsp.Checked)
                                 {
                                     iPhFencoCom = iNumComAnz;
                                 }
@@ -1159,7 +1159,7 @@ namespace KonfiguratorOberflaeche
                                 }
 
                                 // The filtered array is sized by the allowed count, or by all
-                                // entries when none are allowed.
+                                // entries when symmetric feed-in is off.
                                 bc2 = new MyTypes.CombinationsOf2InverterWithoutNames[iPhFencoCom];
                                 
                                 for (int k = 0; k < iAnzComb; k++)
