@@ -21,6 +21,7 @@ namespace KonfiguratorOberflaeche.Tests
         private bool printDialogShown;
         private string inverterInfoShown;
         private string addedModuleTL;
+        private string moduleToEdit;
 
         public UiTests()
         {
@@ -47,6 +48,11 @@ namespace KonfiguratorOberflaeche.Tests
             {
                 addedModuleTL = ((AddChModule)f).cobx_TLcompatible.Text;
                 ((AddChModule)f).buttonOK_Click(null, EventArgs.Empty);
+            }
+            else if (f is ModuleBearbeiten)
+            {
+                ((ComboBox)f.Controls.Find("Modul", true)[0]).Text = moduleToEdit;
+                ((Button)f.Controls.Find("buttonOK", true)[0]).PerformClick();
             }
         }
 
@@ -275,6 +281,49 @@ namespace KonfiguratorOberflaeche.Tests
                 Assert.Contains(best.bc3, c => c.ulCombinationValue != 0);
                 Assert.All(best.bc3.Where(c => c.ulCombinationValue != 0), c => Assert.True(symmetric(c.uiInverterId1, c.uiNumInverter2) && symmetric(c.uiInverterId2, c.uiNumInverter3) && symmetric(c.uiInverterId3, c.uiNumInverter1)));
             }
+        }
+
+        [Fact]
+        public void VdeGuidelineKeepsSinglePhaseInvertersBelow13Point8Kva()
+        {
+            // Four single-phase IG WG 1.8 (7.2 kVA) stay below 13.8 kVA, where the unbalance rule does not apply.
+            ad.ActiveGuideline = new VdeArN4105Guideline(false, false);
+            ad.modCalc1.comboNumInv.SelectedIndex = 0;
+            Raise(OverviewPart("lblModCalc"), "OnClick");
+            foreach (ListViewItem item in ad.modCalc1.GRInvListView.Items)
+            {
+                item.Checked = item.Text == "Torvavel IG WG 1.8";
+            }
+            ad.modCalc1.NumModules.Text = "24";
+            // The first result under this guideline waits in the cos phi panel, so it is not yet status 2.
+            ad.modCalc1.ClickCalc(null, EventArgs.Empty);
+            WaitFor(() => ad.modCalc1.InvGroup1.Visible, 30);
+            Assert.True(ad.modCalc1.InvGroup1.Visible);
+            Assert.Equal(4u, ad.uiPublicNumInvs[0]);
+        }
+
+        [Fact]
+        public void InverterOutsideTheGroupRangesKeepsItsCheckWhenTheListIsRebuilt()
+        {
+            // "Torvavel R1" stands at list position 24; a new location rebuilds the list.
+            Raise(OverviewPart("lblModCalc"), "OnClick");
+            foreach (ListViewItem item in ad.modCalc1.GRInvListView.Items)
+            {
+                item.Checked = item.Text == "Torvavel R1";
+            }
+            ComboBox location = ad.singelInvPanel1.LocationCombo;
+            location.SelectedIndex = (location.SelectedIndex + 1) % location.Items.Count;
+            Assert.Equal(new[] { "Torvavel R1" }, ad.modCalc1.GRInvListView.Items.Cast<ListViewItem>().Where(i => i.Checked).Select(i => i.Text));
+        }
+
+        [Fact]
+        public void ModuleChosenInTheModuleDialogStaysSelected()
+        {
+            SingelInvPanel panel = ad.singelInvPanel1;
+            moduleToEdit = (string)panel.ModuleNameCombo.Items[panel.ModuleNameCombo.Items.Count - 1];
+            Assert.NotEqual(panel.ModuleNameCombo.Items[0], moduleToEdit);
+            ad.ChangeModules();
+            Assert.Equal(moduleToEdit, panel.ModuleNameCombo.Text);
         }
     }
 }

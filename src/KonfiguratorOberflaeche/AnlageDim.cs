@@ -147,6 +147,9 @@ namespace KonfiguratorOberflaeche
 
         public uint uiStatus;
 
+        // One font for all items of the inverter list, which is rebuilt on every selection change.
+        private static readonly Font fontInvList = new Font("Arial", 6.5F, FontStyle.Regular);
+
         #endregion
 
         #region Public Controls
@@ -824,11 +827,11 @@ namespace KonfiguratorOberflaeche
 			                    // Filtered inverters stay in the list but are drawn grey.
 			                    if (ActiveGuideline.IsInverterFiltered(wrParam.WRds[j].WRId) == true)
 		                        {
-                                    modCalc1.GRInvListView.Items.Add(new ListViewItem(new string[] { strInverterName}, 0, System.Drawing.Color.LightGray, System.Drawing.Color.White, new Font("Arial", 6.5F, FontStyle.Regular)));
+                                    modCalc1.GRInvListView.Items.Add(new ListViewItem(new string[] { strInverterName}, 0, System.Drawing.Color.LightGray, System.Drawing.Color.White, fontInvList));
                                 }
                                 else 
                                 {
-                                    modCalc1.GRInvListView.Items.Add(new ListViewItem(new string[] { strInverterName}, 0, System.Drawing.Color.Black, System.Drawing.Color.White, new Font("Arial", 6.5F, FontStyle.Regular)));
+                                    modCalc1.GRInvListView.Items.Add(new ListViewItem(new string[] { strInverterName}, 0, System.Drawing.Color.Black, System.Drawing.Color.White, fontInvList));
                                 }
                             }
                         }
@@ -837,8 +840,8 @@ namespace KonfiguratorOberflaeche
             }
 
             // Fixed list positions stand for inverter groups (0–9, 10–23, 25–29, 30–32, 33–34,
-            // 35–39, 40–54). These ranges hold only as long as the list order above stays the
-            // same.
+            // 35–39, 40–54); 24 and positions past 54 go with IG, as in ModCalc. These ranges hold
+            // only as long as the list order above stays the same.
             for (i = 0; i <= modCalc1.GRInvListView.Items.Count - 1; i++)
             {
                 bool bSymo = false;
@@ -850,7 +853,7 @@ namespace KonfiguratorOberflaeche
                 bool bXL = false;
                 foreach (string s1 in alSelectedInvs)
                 {
-                    if (i <= 9)
+                    if (i <= 9 || i == 24 || i > 54)
                     {
                         if (s1.Equals(modCalc1.GRInvListView.Items[i].Text) == true)
                         {
@@ -979,7 +982,7 @@ namespace KonfiguratorOberflaeche
             // The labels are recomputed from the final check states. A group label says "uncheck"
             // when any of its items is checked.
             bool bUncheckIG = false;
-            for (i = 0; i < 9; i++)
+            for (i = 0; i <= 9; i++)
             {
                 if (modCalc1.GRInvListView.Items.Count > 0 && modCalc1.GRInvListView.Items.Count > i)
                 {
@@ -1570,8 +1573,8 @@ namespace KonfiguratorOberflaeche
             var validCombs = new System.Collections.Generic.List<MyTypes.CombinationsOf1Inverter>();
             foreach (var comb in array)
             {
-                // This is the VDE-AR-N 4105 unbalance rule. Above a total of 13.8 (units of
-                // strNomPower), single-phase load units are counted: three-phase inverters count
+                // This is the VDE-AR-N 4105 unbalance rule. Above a total of 13.8 kVA (strNomPower
+                // summed, in kVA), single-phase load units are counted: three-phase inverters count
                 // 0, two-phase count 2 each, others 1 each, and at most 3 are allowed. Example:
                 // one two-phase plus one single-phase inverter gives 3 and is kept; two two-phase
                 // inverters give 4 and are dropped.
@@ -1725,7 +1728,7 @@ namespace KonfiguratorOberflaeche
         {
             double sum = 0.0;
             sum+=double.Parse(wrParam.WRds[(int)entry.uiInverterId].strNomPower.Replace(" W",""))*entry.uiNumInverter;
-            return sum;
+            return sum / 1000;
         }
 
         private double SumkVA2(MyTypes.CombinationsOf2Inverter entry)
@@ -1733,7 +1736,7 @@ namespace KonfiguratorOberflaeche
             double sum = 0.0;
             sum+=double.Parse(wrParam.WRds[(int)entry.uiInverterId1].strNomPower.Replace(" W",""))*entry.uiNumInverter1;
             sum+=double.Parse(wrParam.WRds[(int)entry.uiInverterId2].strNomPower.Replace(" W",""))*entry.uiNumInverter2;
-            return sum;
+            return sum / 1000;
         }
         private double SumkVA3(MyTypes.CombinationsOf3Inverter entry)
         {
@@ -1741,7 +1744,7 @@ namespace KonfiguratorOberflaeche
             sum+=double.Parse(wrParam.WRds[(int)entry.uiInverterId1].strNomPower.Replace(" W",""))*entry.uiNumInverter1;
             sum+=double.Parse(wrParam.WRds[(int)entry.uiInverterId2].strNomPower.Replace(" W",""))*entry.uiNumInverter2;
             sum+=double.Parse(wrParam.WRds[(int)entry.uiInverterId3].strNomPower.Replace(" W",""))*entry.uiNumInverter3;
-            return sum;
+            return sum / 1000;
         }
 
         /// <summary>
@@ -2027,6 +2030,11 @@ namespace KonfiguratorOberflaeche
                         validEntries.Add(entry);
                     }
                 }
+                else
+                {
+                    // <= 13.8 not containing any check 
+                    validEntries.Add(entry);
+                }
             }
             return validEntries.ToArray();
         }
@@ -2049,7 +2057,7 @@ namespace KonfiguratorOberflaeche
             sum+=double.Parse(wrParam.WRds[(int)sortentry.uiInv1].strNomPower.Replace(" W",""))*entry.uiNumInverter1;
             sum+=double.Parse(wrParam.WRds[(int)sortentry.uiInv2].strNomPower.Replace(" W",""))*entry.uiNumInverter2;
             sum+=double.Parse(wrParam.WRds[(int)sortentry.uiInv3].strNomPower.Replace(" W",""))*entry.uiNumInverter3;
-            return sum;
+            return sum / 1000;
         }
 
         /// <summary>
@@ -2227,6 +2235,8 @@ namespace KonfiguratorOberflaeche
                 }
                 if(this.singelInvPanel1.ModuleNameCombo.SelectedIndex==singelInvPanel1.ModuleNameCombo.FindString(mb.strModulename))
                 {
+                    // ChangeM cleared the flag; set again, the refill keeps the edited module.
+                    bNewModuleSet=true;
                     ChangeM();
                 }
                 else
@@ -2247,7 +2257,7 @@ namespace KonfiguratorOberflaeche
                     string expr1 = "HerstellerID = '"+strManuID.Replace("'","''")+"'";
                     string expr2 = " ModulID = '"+strModID.Replace("'","''")+"'";
                     DataRow[] foundManu = dsConfigurator.Tables["Modul"].Select(expr1);
-                    DataRow[] foundMod = dsConfigurator.Tables["Modul"].Select(expr2);
+                    DataRow[] foundMod = dsConfigurator.Tables["Modul"].Select(expr1 + " AND" + expr2);
                     if ((foundManu == null) || (foundManu.Length < 1))
                     {
                         singelInvPanel1.cmbModFav.Items.Remove(singelInvPanel1.cmbModFav.Items[i]);
@@ -2790,7 +2800,7 @@ namespace KonfiguratorOberflaeche
 	        }
 	        else if(modCalc1.cbSymEinsp.Checked==true&&((wrParam.WRds[(int)uiMinInvId].P3==false&&uiTryOptModules<uiTryMinModules*3)||(wrParam.WRds[(int)uiMinInvId].P3==true&&uiTryOptModules<uiTryMinModules)))
 	        {
-		        modCalc1.NoConfigText.Text=String.Format(StaticMethods.rm.GetString("ErrorToLittleModules",StaticMethods.culture),wrParam.WRds[(int)uiMinInvId].WRName,uiTryMinModules*3);
+		        modCalc1.NoConfigText.Text=String.Format(StaticMethods.rm.GetString("ErrorToLittleModules",StaticMethods.culture),wrParam.WRds[(int)uiMinInvId].WRName,wrParam.WRds[(int)uiMinInvId].P3?uiTryMinModules:uiTryMinModules*3);
                 modCalc1.txtModCalcNotice.Visible = false;
 	        }
 	        else
@@ -2972,6 +2982,11 @@ namespace KonfiguratorOberflaeche
 	            {
 		            break;
 	            }
+	        }
+	        // No module matches the selection, for example an empty module list.
+	        if(i==dsConfigurator.Modul.Count)
+	        {
+	            return;
 	        }
 	        smd.SetData(dsConfigurator.Modul[i].HerstellerId, dsConfigurator.Modul[i].ModulId,
 	            dsConfigurator.Modul[i].Degr.ToString(),
