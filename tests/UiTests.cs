@@ -325,5 +325,21 @@ namespace KonfiguratorOberflaeche.Tests
             ad.ChangeModules();
             Assert.Equal(moduleToEdit, panel.ModuleNameCombo.Text);
         }
+
+        [Fact]
+        public void SmallInverterWithARowAboveTheGreenBandGetsItsTable()
+        {
+            // A 1000 W inverter whose absolute band (800 to 1100 W) spans less than 400 W; 100 W modules.
+            var v = new MyTypes.CalcSingleInverterStruct
+            {
+                dHot = 70, dCold = -10, dPowerAtMpp = 100, dUMpp25 = 30, dUOc25 = 37, dUOcDegr25 = 37, dTC = -0.3,
+                dUMin = 100, dUMax = 600, NominalLeistung = 1000,
+                fAbsMinInv = 800, fGreenMinInv = 900, fGreenMaxInv = 1000, fAbsMaxInv = 1100
+            };
+            var bt = new System.Collections.ArrayList();
+            BasicConfigAlg.GetTable(1, 1, v, 0, ad, ref bt);
+            Assert.Equal(new uint[] { 9, 10, 11 }, bt.Cast<MyTypes.ButtonTableArrayStruct>().Select(b => b.uiNumModules));
+            Assert.Equal((uint)ConfigColor.Red, bt.Cast<MyTypes.ButtonTableArrayStruct>().Last().uiColor);
+        }
     }
 }

@@ -500,11 +500,11 @@ namespace KonfiguratorOberflaeche
                         btValues.uiColor = (uint)ConfigColor.Red;
                         // Red rows get a colour intensity: the distance between their power and
                         // the middle of the green band, measured in steps of 1/400 of the absolute
-                        // min to max power span.
+                        // min to max power span, at least 1 W (a span below 400 W).
                         int iGreenDimensioning = (int)Math.Round((float)uiPower / values.NominalLeistung * 100d);
                         int iMidGreenDimensioning = (int)Math.Round(values.fGreenMinInv + ((values.fGreenMaxInv - values.fGreenMinInv) / 2));
                         int fYellowIntensity = (int)Math.Round((float)(values.fAbsMaxInv - values.fAbsMinInv));
-                        int iNumSteps = fYellowIntensity / 400;
+                        int iNumSteps = Math.Max(1, fYellowIntensity / 400);
                         // An int minus a uint is evaluated as a long, so a negative distance
                         // survives here and is made positive below.
                         int iYellowIntensity = (int)((iMidGreenDimensioning - uiPower) / iNumSteps);
@@ -633,9 +633,7 @@ namespace KonfiguratorOberflaeche
                 {
                     // wähle max module
                     uint uiMaxModuleCnt = 0;
-                    // This pass and the next one stop at bt.Count - 1, so the last row is never
-                    // visited in them.
-                    for (int i = 0; i < bt.Count - 1; i++)
+                    for (int i = 0; i < bt.Count; i++)
                     {
                         MyTypes.ButtonTableArrayStruct btValues = (MyTypes.ButtonTableArrayStruct)bt[i];
 
@@ -653,6 +651,10 @@ namespace KonfiguratorOberflaeche
                                     btValues.bBestConfig = true;
                                     BestConfigModuleCount++;
                                 }
+                                else
+                                {
+                                    btValues.bBestConfig = false;
+                                }
                             }
                             else
                             {
@@ -668,7 +670,7 @@ namespace KonfiguratorOberflaeche
                 {
                     // wähle max module
                     uint uiMaxModuleCnt = 0;
-                    for (int i = 0; i < bt.Count - 1; i++)
+                    for (int i = 0; i < bt.Count; i++)
                     {
                         MyTypes.ButtonTableArrayStruct btValues = (MyTypes.ButtonTableArrayStruct)bt[i];
 
