@@ -840,8 +840,9 @@ namespace KonfiguratorOberflaeche
             }
 
             // Fixed list positions stand for inverter groups (0–9, 10–23, 25–29, 30–32, 33–34,
-            // 35–39, 40–54); 24 and positions past 54 go with IG, as in ModCalc. These ranges hold
-            // only as long as the list order above stays the same.
+            // 35–39, 40–54); 24 and positions past 54 belong to no group and keep their check
+            // through the IG branch. These ranges hold only as long as the list order above stays
+            // the same.
             for (i = 0; i <= modCalc1.GRInvListView.Items.Count - 1; i++)
             {
                 bool bSymo = false;

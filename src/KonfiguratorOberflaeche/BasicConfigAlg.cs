@@ -651,10 +651,6 @@ namespace KonfiguratorOberflaeche
                                     btValues.bBestConfig = true;
                                     BestConfigModuleCount++;
                                 }
-                                else
-                                {
-                                    btValues.bBestConfig = false;
-                                }
                             }
                             else
                             {
