@@ -21,6 +21,7 @@ namespace KonfiguratorOberflaeche.Tests
         private bool printDialogShown;
         private string inverterInfoShown;
         private string addedModuleTL;
+        private string moduleToEdit;
 
         public UiTests()
         {
@@ -47,6 +48,11 @@ namespace KonfiguratorOberflaeche.Tests
             {
                 addedModuleTL = ((AddChModule)f).cobx_TLcompatible.Text;
                 ((AddChModule)f).buttonOK_Click(null, EventArgs.Empty);
+            }
+            else if (f is ModuleBearbeiten)
+            {
+                ((ComboBox)f.Controls.Find("Modul", true)[0]).Text = moduleToEdit;
+                ((Button)f.Controls.Find("buttonOK", true)[0]).PerformClick();
             }
         }
 
@@ -271,6 +277,90 @@ namespace KonfiguratorOberflaeche.Tests
 
             Assert.Equal(Key("JA"), addedModuleTL);
             Assert.True(AnlageDim.dsConfigurator.Modul.Cast<KonfiguratorPC.ModulRow>().Single(m => m.ModulId.Contains("A-60M 999")).TL_compatible);
+        }
+
+        // Sizing cases on plain input: symmetric feed-in, the VDE unbalance rule, the inverter list,
+        // the module dialog and a small inverter's matrix.
+
+        [Fact]
+        public void SymmetricFeedInProposesOnlySymmetricPairsAndTriples()
+        {
+            // Single-phase IG WG types only, whose module counts split over several inverter counts.
+            ad.modCalc1.cbSymEinsp.Checked = true;
+            ad.modCalc1.comboNumInv.SelectedIndex = 2;
+            Func<uint, uint, bool> symmetric = (id, count) => count % 3 == 0 || ad.wrParam.WRds[(int)id].P3;
+            foreach (string modules in new[] { "105", "111" })
+            {
+                Calculate(modules, item => item.Text.StartsWith("Torvavel IG WG") || item.Text == "Torvavel IG 60 HV");
+
+                MyTypes.BestCombinations best;
+                int iNumInv;
+                MultipleConfigurations.GetStaticGetPossibleConfData(out best, out iNumInv);
+                Assert.Contains(best.bc2, c => c.ulCombinationValue != 0);
+                Assert.All(best.bc2.Where(c => c.ulCombinationValue != 0), c => Assert.True(symmetric(c.uiInverterId1, c.uiNumInverter1) && symmetric(c.uiInverterId2, c.uiNumInverter2)));
+                // A triple holds the count of its first type in slot 2, of the second in slot 3, of the third in slot 1.
+                Assert.Contains(best.bc3, c => c.ulCombinationValue != 0);
+                Assert.All(best.bc3.Where(c => c.ulCombinationValue != 0), c => Assert.True(symmetric(c.uiInverterId1, c.uiNumInverter2) && symmetric(c.uiInverterId2, c.uiNumInverter3) && symmetric(c.uiInverterId3, c.uiNumInverter1)));
+            }
+        }
+
+        [Fact]
+        public void VdeGuidelineKeepsSinglePhaseInvertersBelow13Point8Kva()
+        {
+            // Four single-phase IG WG 1.8 (7.2 kVA) stay below 13.8 kVA, where the unbalance rule does not apply.
+            ad.ActiveGuideline = new VdeArN4105Guideline(false, false);
+            ad.modCalc1.comboNumInv.SelectedIndex = 0;
+            Raise(OverviewPart("lblModCalc"), "OnClick");
+            foreach (ListViewItem item in ad.modCalc1.GRInvListView.Items)
+            {
+                item.Checked = item.Text == "Torvavel IG WG 1.8";
+            }
+            ad.modCalc1.NumModules.Text = "24";
+            // The first result under this guideline waits in the cos phi panel, so it is not yet status 2.
+            ad.modCalc1.ClickCalc(null, EventArgs.Empty);
+            WaitFor(() => ad.modCalc1.InvGroup1.Visible, 30);
+            Assert.True(ad.modCalc1.InvGroup1.Visible);
+            Assert.Equal(4u, ad.uiPublicNumInvs[0]);
+        }
+
+        [Fact]
+        public void InverterOutsideTheGroupRangesKeepsItsCheckWhenTheListIsRebuilt()
+        {
+            // "Torvavel R1" stands at list position 24; a new location rebuilds the list.
+            Raise(OverviewPart("lblModCalc"), "OnClick");
+            foreach (ListViewItem item in ad.modCalc1.GRInvListView.Items)
+            {
+                item.Checked = item.Text == "Torvavel R1";
+            }
+            ComboBox location = ad.singelInvPanel1.LocationCombo;
+            location.SelectedIndex = (location.SelectedIndex + 1) % location.Items.Count;
+            Assert.Equal(new[] { "Torvavel R1" }, ad.modCalc1.GRInvListView.Items.Cast<ListViewItem>().Where(i => i.Checked).Select(i => i.Text));
+        }
+
+        [Fact]
+        public void ModuleChosenInTheModuleDialogStaysSelected()
+        {
+            SingelInvPanel panel = ad.singelInvPanel1;
+            moduleToEdit = (string)panel.ModuleNameCombo.Items[panel.ModuleNameCombo.Items.Count - 1];
+            Assert.NotEqual(panel.ModuleNameCombo.Items[0], moduleToEdit);
+            ad.ChangeModules();
+            Assert.Equal(moduleToEdit, panel.ModuleNameCombo.Text);
+        }
+
+        [Fact]
+        public void SmallInverterWithARowAboveTheGreenBandGetsItsTable()
+        {
+            // A 1000 W inverter whose absolute band (800 to 1100 W) spans less than 400 W; 100 W modules.
+            var v = new MyTypes.CalcSingleInverterStruct
+            {
+                dHot = 70, dCold = -10, dPowerAtMpp = 100, dUMpp25 = 30, dUOc25 = 37, dUOcDegr25 = 37, dTC = -0.3,
+                dUMin = 100, dUMax = 600, NominalLeistung = 1000,
+                fAbsMinInv = 800, fGreenMinInv = 900, fGreenMaxInv = 1000, fAbsMaxInv = 1100
+            };
+            var bt = new System.Collections.ArrayList();
+            BasicConfigAlg.GetTable(1, 1, v, 0, ad, ref bt);
+            Assert.Equal(new uint[] { 9, 10, 11 }, bt.Cast<MyTypes.ButtonTableArrayStruct>().Select(b => b.uiNumModules));
+            Assert.Equal((uint)ConfigColor.Red, bt.Cast<MyTypes.ButtonTableArrayStruct>().Last().uiColor);
         }
     }
 }
