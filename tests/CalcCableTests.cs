@@ -228,6 +228,8 @@ namespace KonfiguratorOberflaeche.Tests
             string strPower = mc.GAPower.Text;
             mc.NumModules.Text = "abc";
             Assert.Equal(strPower, mc.GAPower.Text);
+            Calc();
+            Assert.Equal(Key("ErrorBiggerZero"), messages.Last());
             mc.NumModules.Text = "30";
 
             // VDE-AR-N 4105 reads the power before the calculation; the calculate label takes no

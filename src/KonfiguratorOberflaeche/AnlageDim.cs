@@ -3077,11 +3077,12 @@ namespace KonfiguratorOberflaeche
         /// </summary>
         private void CheckNumModAndPower()
         {
-	        // Empty input is treated as 0. The other field is then derived from the active one,
-	        // module count or power.
+	        // Empty input, or a module count that is no number (pasted text), is treated as 0. The
+	        // other field is then derived from the active one, module count or power.
+	        uint uiNumModules;
 	        if(modCalc1.rbNumMod.Checked==true)
 	        {
-	            if(modCalc1.NumModules.Text.CompareTo("")==0)
+	            if(!uint.TryParse(modCalc1.NumModules.Text, out uiNumModules))
 	            {
 		            modCalc1.NumModules.Text="0";
 		            modCalc1.GAPower.Text="0";
